@@ -40,7 +40,7 @@ namespace Cynoro.PDF
         {
             X509CertificateParser cp = new X509CertificateParser();
             
-            X509Certificate[] chain = new X509Certificate[] { cp.ReadCertificate(cert.RawData)};
+            Org.BouncyCastle.X509.X509Certificate[] chain = new Org.BouncyCastle.X509.X509Certificate[] { cp.ReadCertificate(cert.RawData)};
             IExternalSignature pks = new X509Certificate2Signature(cert, "SHA-1");
             PdfReader reader = new PdfReader(sourcePdf);
             PdfStamper stamper = PdfStamper.CreateSignature(reader, signedPdf, '\0');
@@ -51,10 +51,10 @@ namespace Cynoro.PDF
             sap.Location = "Cynoro"; 
 
             //Firma invisible
-            sap.SignatureRenderingMode = PdfSignatureAppearance.RenderingMode.DESCRIPTION;
+            sap.Render = PdfSignatureAppearance.SignatureRender.Description;
 
 
-            MakeSignature.SignDetached(sap, pks, chain, null, null, null, 0, CryptoStandard.CMS);
+            MakeSignature.SignDetached(sap, pks, chain, null, null, null, 0, CryptoStandard.Cms);
         }
     }
 }

@@ -41,17 +41,17 @@ namespace Cynoro.PDF
             PdfDictionary embeddedfiles;
             PdfDictionary filespecs;
             PdfDictionary attachement;
-            PRStream prStream = null;
+            PrStream prStream = null;
             FileContent att = null;
             catalog = reader.Catalog;
             lstAtt = new List<FileContent>();
-            documentnames = (PdfDictionary)(PdfReader.GetPdfObject(catalog.Get(PdfName.NAMES)));
+            documentnames = (PdfDictionary)(PdfReader.GetPdfObject(catalog.Get(PdfName.Names)));
             if (documentnames != null)
             {
-                embeddedfiles = (PdfDictionary)(PdfReader.GetPdfObject(documentnames.Get(PdfName.EMBEDDEDFILES)));
+                embeddedfiles = (PdfDictionary)(PdfReader.GetPdfObject(documentnames.Get(PdfName.Embeddedfiles)));
                 if (embeddedfiles != null)
                 {
-                    PdfArray filenames = embeddedfiles.GetAsArray(PdfName.NAMES);
+                    PdfArray filenames = embeddedfiles.GetAsArray(PdfName.Names);
                     for (int i = 0; i < filenames.Size; i++)
                     {
                         i = i + 1; //Las posiciones impares contienen la especificación del fichero
@@ -60,7 +60,7 @@ namespace Cynoro.PDF
                         foreach (PdfName key in attachement.Keys)
                         {
 
-                            prStream = (PRStream)PdfReader.GetPdfObject(attachement.GetAsIndirectObject(key));
+                            prStream = (PrStream)PdfReader.GetPdfObject(attachement.GetAsIndirectObject(key));
                             att = new FileContent();
                             att.Name = filespecs.GetAsString(key).ToString();
                             att.Content = PdfReader.GetStreamBytes(prStream);
