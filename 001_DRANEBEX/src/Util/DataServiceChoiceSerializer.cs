@@ -87,7 +87,7 @@ namespace DRANEBEX.Util
             }
             return item;
         }
-        public object ObtainItems(es.quaritia.bus.dataService.ItemsChoiceType7 choiceType, es.quaritia.bus.dataService.data_certificate_response obj)
+        public object ObtainItems(es.quaritia.bus.dataService.ItemsChoiceType9 choiceType, es.quaritia.bus.dataService.data_certificate_response obj)
         {
             object item = new object();
             for (int i = 0; i <= obj.Items.Length - 1; i++)
@@ -99,7 +99,7 @@ namespace DRANEBEX.Util
             }
             return item;
         }
-        public object ObtainItems(es.quaritia.bus.dataService.ItemsChoiceType8 choiceType, es.quaritia.bus.dataService.data_receiver_certificate_response obj)
+        public object ObtainItems(es.quaritia.bus.dataService.ItemsChoiceType10 choiceType, es.quaritia.bus.dataService.data_receiver_certificate_response obj)
         {
             object item = new object();
             for (int i = 0; i <= obj.Items.Length - 1; i++)
@@ -112,11 +112,11 @@ namespace DRANEBEX.Util
             return item;
         }
         /// <summary>
-        /// Typed form of the ItemsChoiceType8 lookup. With no match it returns an empty
+        /// Typed form of the ItemsChoiceType10 lookup. With no match it returns an empty
         /// receiver_certificates instead of a bare object, and it throws InvalidCastException if
         /// the matching entry holds some other type.
         /// </summary>
-        public es.quaritia.bus.dataService.receiver_certificates ObtainItems2(es.quaritia.bus.dataService.ItemsChoiceType8  choiceType,es.quaritia.bus.dataService.data_receiver_certificate_response obj)
+        public es.quaritia.bus.dataService.receiver_certificates ObtainItems2(es.quaritia.bus.dataService.ItemsChoiceType10  choiceType,es.quaritia.bus.dataService.data_receiver_certificate_response obj)
         {
             es.quaritia.bus.dataService.receiver_certificates item = new es.quaritia.bus.dataService.receiver_certificates();
             for (int i = 0; i <= obj.Items.Length - 1; i++)
@@ -128,7 +128,7 @@ namespace DRANEBEX.Util
             }
             return item;
         }
-        public object ObtainItems(es.quaritia.bus.dataService.ItemsChoiceType9 choiceType, es.quaritia.bus.dataService.data_notice_report_response obj)
+        public object ObtainItems(es.quaritia.bus.dataService.ItemsChoiceType11 choiceType, es.quaritia.bus.dataService.data_notice_report_response obj)
         {
             object item = new object();
             for (int i = 0; i <= obj.Items.Length - 1; i++)
@@ -140,7 +140,7 @@ namespace DRANEBEX.Util
             }
             return item;
         }
-        public object ObtainItems(es.quaritia.bus.dataService.ItemsChoiceType10 choiceType, es.quaritia.bus.dataService.data_state_externalId_response obj)
+        public object ObtainItems(es.quaritia.bus.dataService.ItemsChoiceType12 choiceType, es.quaritia.bus.dataService.data_state_externalId_response obj)
         {
             object item = new object();
             for (int i = 0; i <= obj.Items.Length - 1; i++)
@@ -152,7 +152,7 @@ namespace DRANEBEX.Util
             }
             return item;
         }
-        public object ObtainItems(es.quaritia.bus.dataService.ItemsChoiceType11 choiceType, es.quaritia.bus.dataService.data_initial_request_response obj)
+        public object ObtainItems(es.quaritia.bus.dataService.ItemsChoiceType14 choiceType, es.quaritia.bus.dataService.data_initial_request_response obj)
         {
             object item = new object();
             for (int i = 0; i <= obj.Items.Length - 1; i++)
@@ -180,7 +180,7 @@ namespace DRANEBEX.Util
         /// <summary>
         /// The same scan as the overloads above, for the log collector response.
         /// </summary>
-        public object ObtainItems(es.quaritia.bus.dataService.ItemsChoiceType14 choiceType, es.quaritia.bus.dataService.log_collector_response obj)
+        public object ObtainItems(es.quaritia.bus.dataService.ItemsChoiceType17 choiceType, es.quaritia.bus.dataService.log_collector_response obj)
         {
             object item = new object();
             for (int i = 0; i <= obj.Items.Length - 1; i++)
