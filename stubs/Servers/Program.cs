@@ -20,6 +20,7 @@ builder.WebHost.ConfigureKestrel(k =>
 var app = builder.Build();
 // Services register here, each under its own path.
 TaxAgency.Map(app, options);
+Tgss.Map(app, options);
 app.Run();
 
 public class Options
