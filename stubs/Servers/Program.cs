@@ -21,6 +21,7 @@ var app = builder.Build();
 // Services register here, each under its own path.
 TaxAgency.Map(app, options);
 Tgss.Map(app, options);
+Buzon.Map(app, options);
 app.Run();
 
 public class Options

@@ -366,7 +366,7 @@ namespace Cynoro.DEH
                             // The XAdES ticket must be well-formed XML, or Load throws and the
                             // whole call returns an Error document.
                             oDocument.Load(ms);
-                            XmlDocument docSigned = Cynoro.SingDocument.SingXAdES.SignDocumentXAdES(clientCertificate, oDocument);
+                            XmlDocument docSigned = Cynoro.SingDocument.SingDoc.SignDocument(clientCertificate, oDocument);
                             // The signed document is serialized from OuterXml as UTF-8 bytes,
                             // whatever encoding its declaration names.
                             contenidoFirmado = System.Text.Encoding.UTF8.GetBytes(docSigned.OuterXml);
@@ -392,9 +392,8 @@ namespace Cynoro.DEH
                         }
                         else
                         {
-                            // This overload parses both the ticket and the signed bytes as XML, so
-                            // either must be loadable as XML or the call ends in an Error
-                            // document.
+                            // This overload parses the ticket as XML, so it must be loadable as XML
+                            // or the call ends in an Error document.
                             XmlElement xmlREC1 = creaResultadoREC1(ticketRecogida, contenidoFirmado, result);
                             xmlResult.AppendChild(xmlREC1);
                         }
@@ -907,7 +906,7 @@ namespace Cynoro.DEH
             string carpeta = Environment.GetFolderPath(Environment.SpecialFolder.UserProfile);
             // Example: ticketID "12445839" gives <profile>\12445839.pdf. A ticket collected again
             // writes to the same file.
-            string fichero = carpeta + "\\" + ticketID + ".pdf";
+            string fichero = Path.Combine(carpeta, ticketID + ".pdf");
 
             // GetFullPath resolves ".." and similar segments before the prefix test, so a ticketID
             // such as "..\x" that resolves outside the profile folder is rejected. The trailing
@@ -915,7 +914,7 @@ namespace Cynoro.DEH
             // The length test rejects a path that resolves to the folder itself. Invalid path
             // characters make GetFullPath throw, and the public method's catch turns that into an
             // Error document.
-            string carpetaCompleta = Path.GetFullPath(carpeta + "\\");
+            string carpetaCompleta = Path.GetFullPath(carpeta + Path.DirectorySeparatorChar);
             string ficheroCompleto = Path.GetFullPath(fichero);
             if (!ficheroCompleto.StartsWith(carpetaCompleta, StringComparison.OrdinalIgnoreCase) || ficheroCompleto.Length <= carpetaCompleta.Length)
             {
@@ -1070,8 +1069,9 @@ namespace Cynoro.DEH
             oMensajeContenidoFichero = resultado.CreateElement("TicketFirmado");
             contenidoFichero = new MemoryStream(ticketFirmado);
             oDocumentDataSet = new XmlDocument();
-            oDocumentDataSet.Load(contenidoFichero);
-            oMensajeContenidoFichero.InnerText = Internas.XMLUtils.getXMLAsString(oDocumentDataSet);
+            // A XAdES signed ticket is XML; a PKCS#7 one is binary (DER) and is written in Base64.
+            if (ticket.ticketTipo == TicketTipo.XADES) oDocumentDataSet.Load(contenidoFichero);
+            oMensajeContenidoFichero.InnerText = ticket.ticketTipo == TicketTipo.XADES ? Internas.XMLUtils.getXMLAsString(oDocumentDataSet) : Convert.ToBase64String(ticketFirmado);
             oMensaje.AppendChild(oMensajeContenidoFichero);
 
             return oMensaje;
