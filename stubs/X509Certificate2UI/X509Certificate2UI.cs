@@ -39,7 +39,11 @@ namespace Cynoro
         {
             var text = new TextBox { Dock = DockStyle.Fill, Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false,
                 Font = new Font(FontFamily.GenericMonospace, 9), Text = certificate.ToString(true).Replace("\n", Environment.NewLine) };
-            using (var form = Dialog("Certificate", certificate.Subject, text, null, false)) form.ShowDialog();
+            using (var form = Dialog("Certificate", certificate.Subject, text, null, false))
+            {
+                form.Shown += (s, e) => text.Select(0, 0);
+                form.ShowDialog();
+            }
         }
 
         static Form Dialog(string title, string message, Control body, Control extra, bool cancel)
