@@ -20,8 +20,9 @@ builder.WebHost.ConfigureKestrel(k =>
 var app = builder.Build();
 // Services register here, each under its own path.
 TaxAgency.Map(app, options);
-Tgss.Map(app, options);
 Buzon.Map(app, options);
+Tgss.Map(app, options);
+Bus.Map(app, options);
 app.Run();
 
 public class Options
