@@ -9,9 +9,7 @@ namespace Microsoft.Dynamics.Framework.UI.Extensibility
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class ControlAddInExportAttribute : Attribute
     {
-        public ControlAddInExportAttribute(string name) { this.Name = name; }
-
-        public string Name { get; }
+        public ControlAddInExportAttribute(string name) { }
     }
 
     /// <summary>Marks a member that the application's page code may use.</summary>

@@ -13,13 +13,11 @@ namespace OpenXmlPowerTools
     /// <summary>A .docx held in memory.</summary>
     public class WmlDocument
     {
-        public WmlDocument(string fileName) : this(fileName, File.ReadAllBytes(fileName)) { }
+        public WmlDocument(string fileName) : this(File.ReadAllBytes(fileName)) { }
 
-        public WmlDocument(string fileName, MemoryStream memStream) : this(fileName, memStream.ToArray()) { }
+        public WmlDocument(string fileName, MemoryStream memStream) : this(memStream.ToArray()) { }
 
-        WmlDocument(string fileName, byte[] bytes) { FileName = fileName; DocumentByteArray = bytes; }
-
-        public string FileName { get; }
+        WmlDocument(byte[] bytes) { DocumentByteArray = bytes; }
 
         public byte[] DocumentByteArray { get; }
 

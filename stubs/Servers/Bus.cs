@@ -112,7 +112,7 @@ public static class Bus
                     "update_receiver_request" => Change(d, d.State, now + " destinatarios actualizados", Receivers() is { Count: > 0 } list ? list : d.Receivers),
                     "data_state_request" or "data_state_externalId_request" or "idcard_data_state_request" => d.State,
                     "data_certificate_request" => d.Signer,
-                    "data_receiver_certificate_request" => string.Join(",", d.Receivers),
+                    "data_receiver_certificate_request" => new XElement(n + "receiver_certificates", d.Receivers.Select(x => new XElement(n + "receiver", x))),
                     "data_notice_report_request" or "delivery_note_request" => string.Join("; ", d.History),
                     "token_by_external_id_request" => "",
                     "download_request" or "download_biometric_image_request" or "signed_binary_request" or "stamped_binary_request"

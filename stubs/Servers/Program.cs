@@ -23,6 +23,7 @@ TaxAgency.Map(app, options);
 Buzon.Map(app, options);
 Tgss.Map(app, options);
 Bus.Map(app, options);
+app.Lifetime.ApplicationStarted.Register(() => Console.WriteLine("Listening on " + string.Join(", ", app.Urls)));
 app.Run();
 
 public class Options

@@ -1,8 +1,8 @@
 // Stand-in for Word's interop assembly (Microsoft.Office.Interop.Word), Word itself being a host program that can't
 // run here. A plain Word with only the members 002_Cynoro's WordHandler calls: a document is the .docx file read into
-// memory; Protect/Unprotect keep the protection and its password hash in the file's settings as Word writes them
-// (legacy password key, salted SHA-1 iterated 100000 times), Save writes the file back. Views do nothing; shapes
-// added to a header are kept in memory, where they can be read back.
+// memory; Protect/Unprotect keep the form-fields protection (the only kind WordHandler sets) and its password hash in
+// the file's settings as Word writes them (legacy password key, salted SHA-1 iterated 100000 times), Save writes the
+// file back. Views do nothing; shapes added to a header are kept in memory, where they can be read back.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -17,7 +17,7 @@ using Microsoft.Office.Core;
 
 namespace Microsoft.Office.Interop.Word
 {
-    public enum WdProtectionType { wdNoProtection = -1, wdAllowOnlyRevisions = 0, wdAllowOnlyComments = 1, wdAllowOnlyFormFields = 2, wdAllowOnlyReading = 3 }
+    public enum WdProtectionType { wdNoProtection = -1, wdAllowOnlyFormFields = 2 }
     public enum WdViewType { wdPrintView = 3 }
     public enum WdHeaderFooterIndex { wdHeaderFooterPrimary = 1, wdHeaderFooterFirstPage = 2 }
     public enum WdColor { wdColorGray25 = 12632256 }
@@ -61,7 +61,6 @@ namespace Microsoft.Office.Interop.Word
 
     public class Document
     {
-        static readonly DocumentProtectionValues[] Edits = { DocumentProtectionValues.TrackedChanges, DocumentProtectionValues.Comments, DocumentProtectionValues.Forms, DocumentProtectionValues.ReadOnly };
         readonly Documents documents;
         readonly string fullName;
         byte[] content;
@@ -94,8 +93,8 @@ namespace Microsoft.Office.Interop.Word
             {
                 DocumentProtection protection = null;
                 Edit(settings => protection = (DocumentProtection)settings.GetFirstChild<DocumentProtection>()?.CloneNode(true), false);
-                return protection?.Enforcement?.Value == true && protection.Edit != null
-                    ? (WdProtectionType)Array.IndexOf(Edits, protection.Edit.Value) : WdProtectionType.wdNoProtection;
+                return protection?.Enforcement?.Value == true && protection.Edit?.Value == DocumentProtectionValues.Forms
+                    ? WdProtectionType.wdAllowOnlyFormFields : WdProtectionType.wdNoProtection;
             }
         }
 
@@ -104,7 +103,7 @@ namespace Microsoft.Office.Interop.Word
             byte[] salt = new byte[16];
             using (var rng = RandomNumberGenerator.Create()) rng.GetBytes(salt);
             string password = Password as string;
-            var protection = new DocumentProtection { Edit = Edits[(int)Type], Enforcement = true };
+            var protection = new DocumentProtection { Edit = DocumentProtectionValues.Forms, Enforcement = true };
             if (!string.IsNullOrEmpty(password))
             {
                 protection.CryptographicProviderType = CryptProviderValues.RsaFull;

@@ -10,11 +10,10 @@ namespace Cynoro
 {
     internal static class X509Certificate2UI
     {
-        /// <summary>Lists the certificates (subject, issuer, expiry) and returns those chosen; empty when cancelled.</summary>
+        /// <summary>Lists the certificates (subject, issuer, expiry) and returns the one chosen (every caller asks for one); empty when cancelled.</summary>
         public static X509Certificate2Collection SelectFromCollection(X509Certificate2Collection certificates, string title, string message, X509SelectionFlag selectionFlag)
         {
-            var list = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, HideSelection = false,
-                MultiSelect = selectionFlag == X509SelectionFlag.MultiSelection };
+            var list = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, HideSelection = false, MultiSelect = false };
             list.Columns.Add("Issued to", 220);
             list.Columns.Add("Issued by", 220);
             list.Columns.Add("Expiration", 90);

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Security.Cryptography.Pkcs;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography.Xml;
@@ -17,7 +16,6 @@ public sealed class BuzonServer : IDisposable
     public static readonly string Profile = Environment.GetFolderPath(Environment.SpecialFolder.UserProfile);
     public static readonly byte[] Pdf = Encoding.ASCII.GetBytes("%PDF-1.4\n% aviso\n%%EOF\n");
     public readonly int HttpsPort = ServerProcess.FreePort();
-    public readonly string Thumbprint = new X509Certificate2("server.pfx", "test").Thumbprint;
     public readonly ServerProcess Server;
 
     static string Notice(string id, string ticket, string date, string titular = "12345678Z") =>
@@ -27,6 +25,7 @@ public sealed class BuzonServer : IDisposable
 
     public BuzonServer()
     {
+        ServerProcess.TrustServerCertificate();
         Server = new ServerProcess(d =>
         {
             File.WriteAllBytes(Path.Combine(d, "aviso.pdf"), Pdf);
@@ -51,13 +50,7 @@ public class NotificacionesTests : IClassFixture<BuzonServer>
 
     string Url => "https://127.0.0.1:" + buzon.HttpsPort + "/buzon";
 
-    Notificaciones New()
-    {
-        var notificaciones = new Notificaciones(Url, File.ReadAllBytes("signer.pfx"), "test");
-        // The constructor sets the process-wide server check; the tests trust the stand-in's own certificate instead of Mono's store.
-        ServicePointManager.ServerCertificateValidationCallback = (s, c, ch, e) => new X509Certificate2(c).Thumbprint == buzon.Thumbprint;
-        return notificaciones;
-    }
+    Notificaciones New() => new Notificaciones(Url, File.ReadAllBytes("signer.pfx"), "test");
 
     static string[] Ids(XmlNode node) => node.SelectNodes("Metadatos/@ticketID").Cast<XmlNode>().Select(a => a.Value).ToArray();
 

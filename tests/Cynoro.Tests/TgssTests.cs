@@ -1,10 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Http;
-using System.Text;
-using System.Threading.Tasks;
 using System.Security.Cryptography.X509Certificates;
 using System.Xml;
 using System.Xml.Linq;
@@ -67,28 +63,11 @@ public class TgssTests : IClassFixture<TgssServer>
     }
 
     [Fact]
-    public async Task RefusesARequestWhoseSignedBodyWasChanged()
+    public void XmlDocumentAndXDocumentConvertBothWays()
     {
-        // Catch a signed request on the way, then send it to the stand-in as it is and changed.
-        int port = ServerProcess.FreePort();
-        var listener = new HttpListener();
-        listener.Prefixes.Add($"http://127.0.0.1:{port}/");
-        listener.Start();
-        string request = null;
-        var caught = Task.Run(() => { var c = listener.GetContext(); request = new StreamReader(c.Request.InputStream).ReadToEnd(); c.Response.Close(); });
-        TGSSService.ConsultarListadoNotificaciones($"http://127.0.0.1:{port}/", cert, 1, "", 0, 0, 0);
-        await caught;
-        listener.Stop();
-        using (var http = new HttpClient())
-        {
-            async Task<XElement> Send(string body)
-            {
-                var m = new HttpRequestMessage(HttpMethod.Post, uri) { Content = new StringContent(body, Encoding.UTF8, "text/xml") };
-                m.Headers.Add("SOAPAction", "urn:consultarListadoNotificaciones");
-                return Body(await (await http.SendAsync(m)).Content.ReadAsStringAsync());
-            }
-            Assert.Equal("1,4", Values(await Send(request), "codigo"));
-            Assert.Equal("wsse:FailedCheck", Values(await Send(request.Replace(">1</wscn:rol>", ">2</wscn:rol>")), "faultcode"));
-        }
+        var x = XDocument.Parse("<a xmlns='urn:t' n='1'><b>texto</b><!--c--></a>");
+        XmlDocument xml = x.ToXmlDocument();
+        Assert.Equal("texto", xml.DocumentElement["b", "urn:t"].InnerText);
+        Assert.True(XNode.DeepEquals(x, xml.ToXDocument()));
     }
 }

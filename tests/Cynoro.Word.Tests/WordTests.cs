@@ -70,6 +70,24 @@ public class WordTests
     }
 
     [Fact]
+    public void OpenXmlUnprotectChecksThePasswordInNewerWordsHashValueForm()
+    {
+        string file = MakeDocx("Uno");
+        var handler = new OpenXMLHandler();
+        handler.Protect(file, "Clave-1");
+        using (var doc = WordprocessingDocument.Open(file, true))
+        {
+            DocumentProtection p = doc.MainDocumentPart.DocumentSettingsPart.Settings.GetFirstChild<DocumentProtection>();
+            (p.AlgorithmName, p.HashValue, p.SaltValue, p.SpinCount) = ("SHA-1", p.Hash.Value, p.Salt.Value, (int)p.CryptographicSpinCount.Value);
+            (p.Hash, p.Salt, p.CryptographicSpinCount, p.CryptographicAlgorithmSid) = (null, null, null, null);
+        }
+        handler.UnProtect(file, "clave-1");
+        Assert.NotNull(Protection(file).HashValue);
+        handler.UnProtect(file, "Clave-1");
+        Assert.Null(Protection(file));
+    }
+
+    [Fact]
     public void MergeOfThreeFilesKeepsTheirParagraphsAndSectionsWithAPageBreakWhereAsked()
     {
         var merge = new Merge();

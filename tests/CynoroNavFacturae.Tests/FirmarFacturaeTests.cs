@@ -26,6 +26,23 @@ public class FirmarFacturaeTests : IDisposable
 
     public void Dispose() { Directory.Delete(dir, true); }
 
+    /// <summary>Runs the job while a timer chooses the test certificate in the certificate dialog and accepts it.</summary>
+    static void ChoosingTheTestCertificate(Action job)
+    {
+        var timer = new Timer { Interval = 200 };
+        timer.Tick += (s, e) =>
+        {
+            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault();
+            if (dialog == null) return;
+            timer.Stop();
+            foreach (ListViewItem item in dialog.Controls.OfType<ListView>().Single().Items)
+                item.Selected = item.Text == "PRUEBA TEST - 12345678Z";
+            ((Button)dialog.AcceptButton).PerformClick();
+        };
+        try { timer.Start(); job(); }
+        finally { timer.Dispose(); }
+    }
+
     string Signed()
     {
         string signedFile = Path.Combine(dir, "fraefirm.xml");
@@ -40,26 +57,24 @@ public class FirmarFacturaeTests : IDisposable
         string cwd = Environment.CurrentDirectory;
         TextWriter stdout = Console.Out;
         var output = new StringWriter();
-        var timer = new Timer { Interval = 200 };
-        timer.Tick += (s, e) =>
-        {
-            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault();
-            if (dialog == null) return;
-            timer.Stop();
-            foreach (ListViewItem item in dialog.Controls.OfType<ListView>().Single().Items)
-                item.Selected = item.Text == "PRUEBA TEST - 12345678Z";
-            ((Button)dialog.AcceptButton).PerformClick();
-        };
         try
         {
             Environment.CurrentDirectory = dir;
             Console.SetOut(output);
-            timer.Start();
-            typeof(FirmarFacturae).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] });
+            ChoosingTheTestCertificate(() => typeof(FirmarFacturae).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] }));
         }
-        finally { timer.Dispose(); Console.SetOut(stdout); Environment.CurrentDirectory = cwd; }
+        finally { Console.SetOut(stdout); Environment.CurrentDirectory = cwd; }
         Assert.Equal("Verified", output.ToString().Trim());
         Assert.True(File.Exists(Path.Combine(dir, "C:\\temp\\fraefirm.xml")));
+    }
+
+    [Fact]
+    public void FirmarSignsTheFileWithTheCertificateChosenInTheDialog()
+    {
+        string signedFile = Path.Combine(dir, "fraefirm.xml");
+        ChoosingTheTestCertificate(() => FirmarFacturae.Firmar("frae.xml", signedFile));
+        Assert.True(Program.VerifyXmlFile(signedFile));
+        Assert.Contains(Convert.ToBase64String(cert.RawData), File.ReadAllText(signedFile));
     }
 
     [Fact]

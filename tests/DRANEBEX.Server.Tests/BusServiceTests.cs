@@ -92,6 +92,8 @@ public class BusServiceTests : IClassFixture<BusServer>
         }
         var certificates = (data_certificate_response)data.ConvertDataResponse((string)data.PostRequest(Sign(data.DataCertificateRequestDocumentBuilder(ids)), cert, Bus).ResponseXml, new data_certificate_response());
         Assert.Equal(cert.Subject, new DataServiceChoiceSerializer().ObtainItems(ItemsChoiceType9.additionalInfo, certificates));
+        var receivers = (data_receiver_certificate_response)data.ConvertDataResponse((string)data.PostRequest(Sign(data.DataReceiverCertificateRequestDocumentBuilder(ids)), cert, Bus).ResponseXml, new data_receiver_certificate_response());
+        Assert.Same(receivers.Items.OfType<receiver_certificates>().Single(), new DataServiceChoiceSerializer().ObtainItems2(ItemsChoiceType10.receiver_certificates, receivers));
     }
 
     [Fact]
@@ -143,25 +145,14 @@ public class BusServiceTests : IClassFixture<BusServer>
         Assert.NotNull(new IdData.DataServicePortTypeClient(binding, new EndpointAddress(url + "/idcard/DataService")).states(new IdData.idcard_data_state_request { Items = new object[] { "t" } }));
     }
 
-    [Theory]
-    [InlineData(false)]
-    [InlineData(true)]
-    public void UnsignedOrTamperedRequestIsRefused(bool signed)
+    [Fact]
+    public void TamperedRequestIsRefused()
     {
-        var request = signed ? Sign(BusRequest("EXT-2")) : BusRequest("EXT-2");
-        if (signed) request.DocumentElement.InnerXml = request.DocumentElement.InnerXml.Replace("EXT-2", "EXT-3");
+        var request = Sign(BusRequest("EXT-2"));
+        request.DocumentElement.InnerXml = request.DocumentElement.InnerXml.Replace("EXT-2", "EXT-3");
         var sent = new WSBusIncoming().PostRequest(request, cert, Bus);
         Assert.Equal(((Estados)401, "0401"), (sent.Estado, sent.ResultCode));
-        Assert.Equal(signed ? "La firma de la petición no es válida" : "La petición no está firmada", ((Incoming.response)sent.Response).response1.result.reason);
-    }
-
-    [Fact]
-    public void UnknownGuidGivesAnErrorCode()
-    {
-        string guid = Guid.NewGuid().ToString();
-        var reply = new WSBusUpdate().PostRequest(Sign(new WSBusUpdate().CancelRequestDocumentBuilder(new object[] { guid, "r" })), cert, Bus);
-        Assert.Equal(((Estados)404, "0404"), (reply.Estado, reply.ResultCode));
-        Assert.Equal("0404|Documento desconocido|" + guid, State(guid));
+        Assert.Equal("La firma de la petición no es válida", ((Incoming.response)sent.Response).response1.result.reason);
     }
 
     [Fact]

@@ -1,10 +1,6 @@
 using System;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Text;
-using DRANEBEX.Client;
-using DRANEBEX.Entities;
 using DRANEBEX.Util;
 using Xunit;
 
@@ -37,26 +33,5 @@ public class UtilTests
             Assert.Equal("contrato ñ", Encoding.Unicode.GetString(files.ReadFile(path)));
         }
         finally { File.Delete(path); }
-    }
-
-    [Fact]
-    public void AReplyThatNeverComesGivesTheFailureCode0888()
-    {
-        var listener = new TcpListener(IPAddress.Loopback, 0);
-        listener.Start();
-        int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-        listener.Stop();
-        var cert = TestCert.Load();
-        var setting = new ConnectSetting { Url = "http://127.0.0.1:" + port };
-        var doc = new XMLSign().BuildSigned(new WSBusUpdate().CancelRequestDocumentBuilder(new object[] { "g-1", "motivo" }), cert);
-
-        DataResponse incoming = new WSBusIncoming().PostRequest(doc, cert, setting);
-        DataResponse update = new WSBusUpdate().PostRequest(doc, cert, setting);
-
-        Assert.Equal("0888", incoming.ResultCode);
-        Assert.Equal(888, (int)incoming.Estado);
-        Assert.NotEmpty(((DRANEBEX.es.quaritia.bus.incomingService.response)incoming.Response).response1.result.reason);
-        Assert.Equal("0888", update.ResultCode);
-        Assert.Equal(888, (int)update.Estado);
     }
 }

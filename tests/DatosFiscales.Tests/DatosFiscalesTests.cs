@@ -15,11 +15,9 @@ public sealed class TaxAgencyServer : IDisposable
     public TaxAgencyServer()
     {
         string pfx = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "server.pfx");
+        ServerProcess.TrustServerCertificate();
         Server = new ServerProcess(d => File.WriteAllText(Path.Combine(d, "datosfiscales.txt"), "12345678Z;ABC123;DATOS 12345678Z\n87654321X;XYZ789;DATOS 87654321X\n"),
             $"--https-port {HttpsPort} --cert \"{pfx}\" --cert-password test");
-        // Trust the stand-in's own certificate only; the README trusts it in Mono's store instead.
-        string thumbprint = new X509Certificate2(pfx, "test").Thumbprint;
-        ServicePointManager.ServerCertificateValidationCallback = (s, c, ch, e) => new X509Certificate2(c).Thumbprint == thumbprint;
     }
 
     public void Dispose() => Server.Dispose();

@@ -10,7 +10,8 @@ namespace Cynoro.Word
     /// <summary>
     /// Document protection of a .docx as Word writes it (ECMA-376 w:documentProtection): only form fields can be
     /// filled in, enforced, with the password kept as a salted SHA-1 hash iterated 100000 times over Word's legacy
-    /// 32-bit password key; a protection Word wrote with another SHA hash is removed just as well.
+    /// 32-bit password key; a protection Word wrote with another SHA hash, or in newer Word's w:hashValue form,
+    /// is removed just as well.
     /// </summary>
     static class Security
     {
@@ -33,32 +34,36 @@ namespace Cynoro.Word
                 CryptographicAlgorithmType = CryptAlgorithmValues.TypeAny,
                 CryptographicAlgorithmSid = 4, // SHA-1
                 CryptographicSpinCount = SpinCount,
-                Hash = Convert.ToBase64String(HashPassword(password, salt, SpinCount, 4)),
+                Hash = Convert.ToBase64String(HashPassword(password, salt, SpinCount, "SHA-1")),
                 Salt = Convert.ToBase64String(salt)
             }, true);
             settingsPart.Settings.Save();
         }
 
-        /// <summary>Removes the protection when the password matches it; otherwise leaves the document as it is and returns false.</summary>
-        public static bool UnApplyDocumentProtection(WordprocessingDocument wDoc, string password)
+        /// <summary>Removes the protection when the password matches its hash (w:hash, or newer Word's w:hashValue) or it has none; otherwise leaves the document as it is.</summary>
+        public static void UnApplyDocumentProtection(WordprocessingDocument wDoc, string password)
         {
             DocumentSettingsPart settingsPart = wDoc.MainDocumentPart.DocumentSettingsPart;
             DocumentProtection protection = settingsPart?.Settings?.GetFirstChild<DocumentProtection>();
-            if (protection == null) return true;
-            if (protection.Hash != null && protection.Salt != null &&
-                !HashPassword(password, Convert.FromBase64String(protection.Salt), (int)(protection.CryptographicSpinCount?.Value ?? 0), protection.CryptographicAlgorithmSid?.Value ?? 4)
-                    .SequenceEqual(Convert.FromBase64String(protection.Hash)))
-                return false;
+            if (protection == null) return;
+            bool legacy = protection.Hash != null;
+            string hash = legacy ? protection.Hash.Value : protection.HashValue?.Value, salt = legacy ? protection.Salt?.Value : protection.SaltValue?.Value;
+            // Word itself writes SHA-512 (algorithm sid 14) and reads SHA-1 (4), SHA-256 (12) and SHA-384 (13) as well.
+            int sid = protection.CryptographicAlgorithmSid?.Value ?? 4;
+            string algorithm = legacy ? (sid == 12 ? "SHA-256" : sid == 13 ? "SHA-384" : sid == 14 ? "SHA-512" : "SHA-1") : protection.AlgorithmName?.Value ?? "SHA-1";
+            if (hash != null &&
+                !HashPassword(password, Convert.FromBase64String(salt ?? ""), legacy ? (int)(protection.CryptographicSpinCount?.Value ?? 0) : protection.SpinCount?.Value ?? 0, algorithm)
+                    .SequenceEqual(Convert.FromBase64String(hash)))
+                return;
             protection.Remove();
             settingsPart.Settings.Save();
-            return true;
         }
 
         static readonly int[] InitialCode = { 0xE1F0, 0x1D0F, 0xCC9C, 0x84C0, 0x110C, 0x0E10, 0xF1CE, 0x313E, 0x1872, 0xE139, 0xD40F, 0x84F9, 0x280C, 0xA96A, 0x4EC3 };
         // First column of the encryption matrix; each next column is the previous one shifted left with the 0x1021 feedback.
         static readonly int[] MatrixStart = { 0xAEFC, 0x7B61, 0x4563, 0x0375, 0xD849, 0x6F45, 0xEB23, 0x47D3, 0xB861, 0x45A0, 0xAA51, 0x76B4, 0x3730, 0x3331, 0x1021 };
 
-        static byte[] HashPassword(string password, byte[] salt, int spinCount, int algorithmSid)
+        static byte[] HashPassword(string password, byte[] salt, int spinCount, string algorithm)
         {
             // Word's legacy key: at most 15 characters, one byte each (the low byte, or the high one when that is 0).
             byte[] chars = (password ?? "").Take(15).Select(c => (byte)((c & 0xFF) != 0 ? c & 0xFF : c >> 8)).ToArray();
@@ -80,8 +85,7 @@ namespace Cynoro.Word
             // The key's bytes in little-endian order as an upper-case hex string in UTF-16, after the salt, hashed,
             // then hashed again with each iteration number appended.
             byte[] keyText = Encoding.Unicode.GetBytes(string.Concat(BitConverter.GetBytes(key).Select(b => b.ToString("X2"))));
-            // Word itself writes SHA-512 (algorithm sid 14) and reads SHA-1 (4), SHA-256 (12) and SHA-384 (13) as well.
-            using (HashAlgorithm sha = HashAlgorithm.Create(algorithmSid == 12 ? "SHA256" : algorithmSid == 13 ? "SHA384" : algorithmSid == 14 ? "SHA512" : "SHA1"))
+            using (HashAlgorithm sha = HashAlgorithm.Create(algorithm.Replace("-", "")))
             {
                 byte[] hash = sha.ComputeHash(salt.Concat(keyText).ToArray());
                 for (int i = 0; i < spinCount; i++)

@@ -8,36 +8,17 @@ namespace DRANEBEX.es.quaritia.bus.updateService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:quaritia:schemas:core:update:1.0")]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="urn:quaritia:schemas:core:update:1.0", IsNullable=false)]
-    public class cancel_request : object, System.ComponentModel.INotifyPropertyChanged {
-        
-        private object[] itemsField;
-        
-        private ItemsChoiceType3[] itemsElementNameField;
+    public class cancel_request {
         
         [System.Xml.Serialization.XmlElementAttribute("cancelCustody", typeof(bool), Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("cancel_reason", typeof(string), Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("guid", typeof(string), Order=0)]
         [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemsElementName")]
-        public object[] Items {
-            get { return this.itemsField; }
-            set { this.itemsField = value; this.RaisePropertyChanged("Items"); }
-        }
+        public object[] Items { get; set; }
         
         [System.Xml.Serialization.XmlElementAttribute("ItemsElementName", Order=1)]
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public ItemsChoiceType3[] ItemsElementName {
-            get { return this.itemsElementNameField; }
-            set { this.itemsElementNameField = value; this.RaisePropertyChanged("ItemsElementName"); }
-        }
-        
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
-        
-        protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
-            if ((propertyChanged != null)) {
-                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
-            }
-        }
+        public ItemsChoiceType3[] ItemsElementName { get; set; }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3056.0")]
@@ -46,24 +27,10 @@ namespace DRANEBEX.es.quaritia.bus.updateService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:quaritia:schemas:core:update:1.0")]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="urn:quaritia:schemas:core:update:1.0", IsNullable=false)]
-    public class update_receiver_request : object, System.ComponentModel.INotifyPropertyChanged {
-        
-        private object[] itemsField;
+    public class update_receiver_request {
         
         [System.Xml.Serialization.XmlElementAttribute("guid", typeof(string), Order=0)]
-        public object[] Items {
-            get { return this.itemsField; }
-            set { this.itemsField = value; this.RaisePropertyChanged("Items"); }
-        }
-        
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
-        
-        protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
-            if ((propertyChanged != null)) {
-                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
-            }
-        }
+        public object[] Items { get; set; }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3056.0")]
@@ -107,36 +74,17 @@ namespace DRANEBEX.es.quaritia.bus.updateService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:quaritia:schemas:core:update:1.0")]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="urn:quaritia:schemas:core:update:1.0", IsNullable=false)]
-    public class delete_request : object, System.ComponentModel.INotifyPropertyChanged {
-        
-        private object[] itemsField;
-        
-        private ItemsChoiceType7[] itemsElementNameField;
+    public class delete_request {
         
         [System.Xml.Serialization.XmlElementAttribute("cancelCustody", typeof(bool), Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("delete_reason", typeof(string), Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("guid", typeof(string), Order=0)]
         [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemsElementName")]
-        public object[] Items {
-            get { return this.itemsField; }
-            set { this.itemsField = value; this.RaisePropertyChanged("Items"); }
-        }
+        public object[] Items { get; set; }
         
         [System.Xml.Serialization.XmlElementAttribute("ItemsElementName", Order=1)]
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public ItemsChoiceType7[] ItemsElementName {
-            get { return this.itemsElementNameField; }
-            set { this.itemsElementNameField = value; this.RaisePropertyChanged("ItemsElementName"); }
-        }
-        
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
-        
-        protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
-            if ((propertyChanged != null)) {
-                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
-            }
-        }
+        public ItemsChoiceType7[] ItemsElementName { get; set; }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3056.0")]
@@ -145,36 +93,17 @@ namespace DRANEBEX.es.quaritia.bus.updateService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:quaritia:schemas:core:update:1.0")]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="urn:quaritia:schemas:core:update:1.0", IsNullable=false)]
-    public class send_reminder_request : object, System.ComponentModel.INotifyPropertyChanged {
-        
-        private object[] itemsField;
-        
-        private ItemsChoiceType8[] itemsElementNameField;
+    public class send_reminder_request {
         
         [System.Xml.Serialization.XmlElementAttribute("guid", typeof(string), Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("ruleid", typeof(int), Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("uuid", typeof(string), Order=0)]
         [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemsElementName")]
-        public object[] Items {
-            get { return this.itemsField; }
-            set { this.itemsField = value; this.RaisePropertyChanged("Items"); }
-        }
+        public object[] Items { get; set; }
         
         [System.Xml.Serialization.XmlElementAttribute("ItemsElementName", Order=1)]
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public ItemsChoiceType8[] ItemsElementName {
-            get { return this.itemsElementNameField; }
-            set { this.itemsElementNameField = value; this.RaisePropertyChanged("ItemsElementName"); }
-        }
-        
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
-        
-        protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
-            if ((propertyChanged != null)) {
-                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
-            }
-        }
+        public ItemsChoiceType8[] ItemsElementName { get; set; }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3056.0")]

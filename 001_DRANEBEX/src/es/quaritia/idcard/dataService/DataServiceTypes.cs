@@ -8,24 +8,10 @@ namespace DRANEBEX.es.quaritia.idcard.dataService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:quaritia:schemas:core:idcard:data:1.0")]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="urn:quaritia:schemas:core:idcard:data:1.0", IsNullable=false)]
-    public class idcard_data_state_request : object, System.ComponentModel.INotifyPropertyChanged {
-        
-        private object[] itemsField;
+    public class idcard_data_state_request {
         
         [System.Xml.Serialization.XmlElementAttribute("tokenId", typeof(string), Order=0)]
-        public object[] Items {
-            get { return this.itemsField; }
-            set { this.itemsField = value; this.RaisePropertyChanged("Items"); }
-        }
-        
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
-        
-        protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
-            if ((propertyChanged != null)) {
-                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
-            }
-        }
+        public object[] Items { get; set; }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3056.0")]
@@ -41,24 +27,10 @@ namespace DRANEBEX.es.quaritia.idcard.dataService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:quaritia:schemas:core:idcard:data:1.0")]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="urn:quaritia:schemas:core:idcard:data:1.0", IsNullable=false)]
-    public class token_by_external_id_request : object, System.ComponentModel.INotifyPropertyChanged {
-        
-        private object[] itemsField;
+    public class token_by_external_id_request {
         
         [System.Xml.Serialization.XmlElementAttribute("externalId", typeof(string), Order=0)]
-        public object[] Items {
-            get { return this.itemsField; }
-            set { this.itemsField = value; this.RaisePropertyChanged("Items"); }
-        }
-        
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
-        
-        protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
-            if ((propertyChanged != null)) {
-                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
-            }
-        }
+        public object[] Items { get; set; }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3056.0")]
@@ -67,24 +39,10 @@ namespace DRANEBEX.es.quaritia.idcard.dataService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:quaritia:schemas:core:idcard:data:1.0")]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="urn:quaritia:schemas:core:idcard:data:1.0", IsNullable=false)]
-    public class idcard_images_request : object, System.ComponentModel.INotifyPropertyChanged {
-        
-        private object[] itemsField;
+    public class idcard_images_request {
         
         [System.Xml.Serialization.XmlElementAttribute("tokenId", typeof(string), Order=0)]
-        public object[] Items {
-            get { return this.itemsField; }
-            set { this.itemsField = value; this.RaisePropertyChanged("Items"); }
-        }
-        
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
-        
-        protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
-            if ((propertyChanged != null)) {
-                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
-            }
-        }
+        public object[] Items { get; set; }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3056.0")]
@@ -93,11 +51,7 @@ namespace DRANEBEX.es.quaritia.idcard.dataService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:quaritia:schemas:core:idcard:data:1.0")]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="urn:quaritia:schemas:core:idcard:data:1.0", IsNullable=false)]
-    public class download_idcard_request : object, System.ComponentModel.INotifyPropertyChanged {
-        
-        private object[] itemsField;
-        
-        private ItemsChoiceType7[] itemsElementNameField;
+    public class download_idcard_request {
         
         [System.Xml.Serialization.XmlElementAttribute("addExifData", typeof(bool), Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("finalDownload", typeof(bool), Order=0)]
@@ -106,26 +60,11 @@ namespace DRANEBEX.es.quaritia.idcard.dataService {
         [System.Xml.Serialization.XmlElementAttribute("retrieveIcarImages", typeof(bool), Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("tokenId", typeof(string), Order=0)]
         [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemsElementName")]
-        public object[] Items {
-            get { return this.itemsField; }
-            set { this.itemsField = value; this.RaisePropertyChanged("Items"); }
-        }
+        public object[] Items { get; set; }
         
         [System.Xml.Serialization.XmlElementAttribute("ItemsElementName", Order=1)]
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public ItemsChoiceType7[] ItemsElementName {
-            get { return this.itemsElementNameField; }
-            set { this.itemsElementNameField = value; this.RaisePropertyChanged("ItemsElementName"); }
-        }
-        
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
-        
-        protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
-            if ((propertyChanged != null)) {
-                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
-            }
-        }
+        public ItemsChoiceType7[] ItemsElementName { get; set; }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3056.0")]

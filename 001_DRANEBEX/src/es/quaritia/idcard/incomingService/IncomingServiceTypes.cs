@@ -8,24 +8,10 @@ namespace DRANEBEX.es.quaritia.idcard.incomingService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:quaritia:schemas:core:idcard:1.0")]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="urn:quaritia:schemas:core:idcard:1.0", IsNullable=false)]
-    public class request : object, System.ComponentModel.INotifyPropertyChanged {
-        
-        private object[] itemsField;
+    public class request {
         
         [System.Xml.Serialization.XmlElementAttribute("request_meta_id_card", typeof(request_meta_id_card), Order=0)]
-        public object[] Items {
-            get { return this.itemsField; }
-            set { this.itemsField = value; this.RaisePropertyChanged("Items"); }
-        }
-        
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
-        
-        protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
-            if ((propertyChanged != null)) {
-                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
-            }
-        }
+        public object[] Items { get; set; }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3056.0")]
@@ -40,24 +26,10 @@ namespace DRANEBEX.es.quaritia.idcard.incomingService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:quaritia:schemas:core:idcard:1.0")]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="urn:quaritia:schemas:core:idcard:1.0", IsNullable=false)]
-    public class response : object, System.ComponentModel.INotifyPropertyChanged {
-        
-        private result resultField;
+    public class response {
         
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public result result {
-            get { return this.resultField; }
-            set { this.resultField = value; this.RaisePropertyChanged("result"); }
-        }
-        
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
-        
-        protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
-            if ((propertyChanged != null)) {
-                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
-            }
-        }
+        public result result { get; set; }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3056.0")]
@@ -65,48 +37,19 @@ namespace DRANEBEX.es.quaritia.idcard.incomingService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:quaritia:schemas:core:idcard:1.0")]
-    public class result : object, System.ComponentModel.INotifyPropertyChanged {
-        
-        private string mainField;
-        
-        private string reasonField;
-        
-        private string token_idField;
-        
-        private string additionalInfoField;
+    public class result {
         
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public string main {
-            get { return this.mainField; }
-            set { this.mainField = value; this.RaisePropertyChanged("main"); }
-        }
+        public string main { get; set; }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public string reason {
-            get { return this.reasonField; }
-            set { this.reasonField = value; this.RaisePropertyChanged("reason"); }
-        }
+        public string reason { get; set; }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
-        public string token_id {
-            get { return this.token_idField; }
-            set { this.token_idField = value; this.RaisePropertyChanged("token_id"); }
-        }
+        public string token_id { get; set; }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=3)]
-        public string additionalInfo {
-            get { return this.additionalInfoField; }
-            set { this.additionalInfoField = value; this.RaisePropertyChanged("additionalInfo"); }
-        }
-        
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
-        
-        protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
-            if ((propertyChanged != null)) {
-                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
-            }
-        }
+        public string additionalInfo { get; set; }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3056.0")]
