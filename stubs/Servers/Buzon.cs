@@ -29,7 +29,7 @@ public static class Buzon
             var peticion = (await XDocument.LoadAsync(ctx.Request.Body, LoadOptions.None, ctx.RequestAborted)).Root.Element(soap + "Body").Elements().First();
             var cert = await ctx.Connection.GetClientCertificateAsync();
             var datos = XDocument.Load(Path.Combine(o.Data, "buzon.xml")).Root;
-            string nif = Nif(cert);
+            string nif = Options.Nif(cert);
             var titular = nif == null ? null : datos.Elements("Titular").FirstOrDefault(t => (string)t.Attribute("NIF") == nif);
             var buzon = Acceso(datos, titular, (string)peticion.Element(ns + "comoAutorizadoDelTitular"));
             XElement respuesta = peticion.Name.LocalName switch
@@ -163,10 +163,4 @@ public static class Buzon
     static XElement Respuesta(string nombre, params object[] contenido) => new(ns + nombre, contenido);
 
     static DateTime Fecha(string s) => DateTime.Parse(s, CultureInfo.InvariantCulture, DateTimeStyles.AdjustToUniversal | DateTimeStyles.AssumeUniversal);
-
-    static string Nif(X509Certificate2 cert)
-    {
-        string n = cert?.SubjectName.EnumerateRelativeDistinguishedNames().FirstOrDefault(r => r.GetSingleElementType().Value == "2.5.4.5")?.GetSingleElementValue();
-        return n?.StartsWith("IDCES-") == true ? n.Substring(6) : n;
-    }
 }

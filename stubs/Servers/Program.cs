@@ -31,6 +31,13 @@ public class Options
     public int Port = 8080, HttpsPort;
     public string Certificate, CertificatePassword = "", Data = Directory.GetCurrentDirectory();
 
+    /// <summary>The NIF of a certificate's holder: its serialNumber, e.g. IDCES-12345678Z gives 12345678Z.</summary>
+    public static string Nif(System.Security.Cryptography.X509Certificates.X509Certificate2 cert)
+    {
+        string n = cert?.SubjectName.EnumerateRelativeDistinguishedNames().FirstOrDefault(r => r.GetSingleElementType().Value == "2.5.4.5")?.GetSingleElementValue();
+        return n?.StartsWith("IDCES-") == true ? n.Substring(6) : n;
+    }
+
     public static Options Parse(string[] args)
     {
         var o = new Options();

@@ -40,9 +40,7 @@ public static class TaxAgency
             if (cert != null && !ctx.Request.Cookies.ContainsKey("REFRENTA"))
             {
                 // The taxpayer's NIF is the certificate's serialNumber, e.g. IDCES-12345678Z.
-                nif = cert.SubjectName.EnumerateRelativeDistinguishedNames()
-                    .FirstOrDefault(r => r.GetSingleElementType().Value == "2.5.4.5")?.GetSingleElementValue();
-                nif = nif?.StartsWith("IDCES-") == true ? nif.Substring(6) : nif;
+                nif = Options.Nif(cert);
             }
             else if (!ctx.Request.Cookies.TryGetValue("REFRENTAV", out var token) || !sessions.TryGetValue(token, out nif) || ctx.Request.Cookies["REFRENTA"] != nif)
             {

@@ -34,8 +34,7 @@ public static class Tgss
                 if (ctx.Request.Headers["SOAPAction"].ToString().Trim('"') != "urn:" + op.Name.LocalName)
                     throw new Fault("soapenv:Client", "SOAPAction no corresponde con la operación " + op.Name.LocalName);
                 var datos = XDocument.Load(Path.Combine(o.Data, "tgss.xml")).Root;
-                string nif = cert.SubjectName.EnumerateRelativeDistinguishedNames()
-                    .FirstOrDefault(r => r.GetSingleElementType().Value == "2.5.4.5")?.GetSingleElementValue()?.Replace("IDCES-", "");
+                string nif = Options.Nif(cert);
                 var titular = datos.Elements("Titular").FirstOrDefault(t => (string)t.Attribute("NIF") == nif)
                     ?? throw new Fault("soapenv:Client", "Usuario no autorizado: " + nif);
                 respuesta = Operation(op, datos, titular, cert);
