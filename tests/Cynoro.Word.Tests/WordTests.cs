@@ -10,11 +10,15 @@ using DocumentFormat.OpenXml.Wordprocessing;
 using Xunit;
 using Word = Microsoft.Office.Interop.Word;
 
-public class WordTests
+public class WordTests : IDisposable
 {
-    static string MakeDocx(params string[] paragraphs)
+    readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+
+    public void Dispose() => Directory.Delete(dir, true);
+
+    string MakeDocx(params string[] paragraphs)
     {
-        string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".docx");
+        string file = Path.Combine(dir, Guid.NewGuid().ToString("N") + ".docx");
         using (var doc = WordprocessingDocument.Create(file, DocumentFormat.OpenXml.WordprocessingDocumentType.Document))
             doc.AddMainDocumentPart().Document = new Document(new Body(paragraphs.Select(p => new Paragraph(new Run(new Text(p))))
                 .Append<DocumentFormat.OpenXml.OpenXmlElement>(new SectionProperties(new PageSize { Width = 11906, Height = 16838 }))));
