@@ -9,7 +9,7 @@ using IdcardMeta = DRANEBEX.es.quaritia.idcard.incomingService.request_meta_id_c
 public class RequestBuilderTests
 {
     /// <summary>The root's name in its namespace and its children as "name=value", in document order.</summary>
-    static void AssertDocument(XmlDocument doc, XNamespace ns, string root, params string[] children)
+    internal static void AssertDocument(XmlDocument doc, XNamespace ns, string root, params string[] children)
     {
         XElement x = XDocument.Parse(doc.OuterXml).Root;
         Assert.Equal(ns + root, x.Name);

@@ -1,4 +1,3 @@
-using System.Linq;
 using System.Xml;
 using System.Xml.Linq;
 using DRANEBEX.Client;
@@ -10,13 +9,8 @@ public class WSBusDataTests
 {
     static readonly XNamespace Ns = "urn:quaritia:schemas:core:data:1.0";
 
-    static void AssertDocument(XmlDocument doc, string root, params string[] children)
-    {
-        XElement x = XDocument.Parse(doc.OuterXml).Root;
-        Assert.Equal(Ns + root, x.Name);
-        Assert.All(x.Elements(), e => Assert.Equal(Ns, e.Name.Namespace));
-        Assert.Equal(children, x.Elements().Select(e => e.Name.LocalName + "=" + e.Value));
-    }
+    static void AssertDocument(XmlDocument doc, string root, params string[] children) =>
+        RequestBuilderTests.AssertDocument(doc, Ns, root, children);
 
     [Fact]
     public void WSBusDataRequests()
