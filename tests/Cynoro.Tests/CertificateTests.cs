@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Security.Cryptography.X509Certificates;
@@ -52,7 +53,23 @@ public class CertificateTests
         });
     }
 
-    // The dialog is answered by a timer on the UI thread: OK takes the first certificate, Cancel none.
+    // The parameterless call lists CurrentUser My: the signer goes there with its key as the README does, when missing,
+    // and stays there, as part 005's tests use it at the same time. Mono keeps that key for the signer in every store.
+    static void InMyStore()
+    {
+        var my = new X509Store(StoreName.My, StoreLocation.CurrentUser);
+        my.Open(OpenFlags.ReadOnly);
+        bool there = my.Certificates.Find(X509FindType.FindByThumbprint, signer.Thumbprint, false).Count > 0;
+        my.Close();
+        if (there) return;
+        using (var certmgr = Process.Start(new ProcessStartInfo("certmgr", "-add -c -p test My signer.pfx") { UseShellExecute = false, RedirectStandardOutput = true }))
+        {
+            certmgr.StandardOutput.ReadToEnd();
+            certmgr.WaitForExit();
+        }
+    }
+
+    // The dialog is answered by a timer on the UI thread: OK takes the signer from the list, Cancel none.
     static string Answer(DialogResult answer, Action show)
     {
         string shown = null;
@@ -62,6 +79,8 @@ public class CertificateTests
             var form = Application.OpenForms.Cast<Form>().LastOrDefault();
             if (form == null) return;
             timer.Stop();
+            foreach (ListViewItem item in form.Controls.OfType<ListView>().SelectMany(list => list.Items.Cast<ListViewItem>()))
+                item.Selected = ((X509Certificate2)item.Tag).Thumbprint == signer.Thumbprint;
             shown = form.Text + ": " + string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text));
             form.DialogResult = answer;
         };
@@ -74,6 +93,7 @@ public class CertificateTests
     [Fact]
     public void ChoosesFromTheListAndShowsTheCertificate()
     {
+        InMyStore();
         InStore(() =>
         {
             var h = new CertificateHandler { PermiteNoValidos = true };
@@ -87,5 +107,10 @@ public class CertificateTests
             Assert.False(chosen);
             Assert.Null(h.Certificado);
         });
+        var byDefault = new CertificateHandler { PermiteNoValidos = true };
+        bool chosenByDefault = false;
+        Answer(DialogResult.OK, () => chosenByDefault = byDefault.MostrarListaCertificados());
+        Assert.True(chosenByDefault);
+        Assert.Equal(signer.Thumbprint, byDefault.Thumbprint);
     }
 }

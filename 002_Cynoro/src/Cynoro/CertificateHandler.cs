@@ -176,7 +176,7 @@ namespace Cynoro
         public bool MostrarListaCertificados()
         {
             string ubicacion = "CURRENTUSER";
-            string almacen = "MY";
+            string almacen = "My";
             return MostrarListaCertificados(ubicacion, almacen);
         }
 
