@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Security.Cryptography.X509Certificates;
@@ -53,22 +52,6 @@ public class CertificateTests
         });
     }
 
-    // The parameterless call lists CurrentUser My: the signer goes there with its key as the README does, when missing,
-    // and stays there, as part 005's tests use it at the same time. Mono keeps that key for the signer in every store.
-    static void InMyStore()
-    {
-        var my = new X509Store(StoreName.My, StoreLocation.CurrentUser);
-        my.Open(OpenFlags.ReadOnly);
-        bool there = my.Certificates.Find(X509FindType.FindByThumbprint, signer.Thumbprint, false).Count > 0;
-        my.Close();
-        if (there) return;
-        using (var certmgr = Process.Start(new ProcessStartInfo("certmgr", "-add -c -p test My signer.pfx") { UseShellExecute = false, RedirectStandardOutput = true }))
-        {
-            certmgr.StandardOutput.ReadToEnd();
-            certmgr.WaitForExit();
-        }
-    }
-
     // The dialog is answered by a timer on the UI thread: OK takes the signer from the list, Cancel none.
     static string Answer(DialogResult answer, Action show)
     {
@@ -93,7 +76,8 @@ public class CertificateTests
     [Fact]
     public void ChoosesFromTheListAndShowsTheCertificate()
     {
-        InMyStore();
+        // The parameterless call lists CurrentUser My; Mono then keeps the signer's key for every store.
+        SignerInMyStore.Import();
         InStore(() =>
         {
             var h = new CertificateHandler { PermiteNoValidos = true };

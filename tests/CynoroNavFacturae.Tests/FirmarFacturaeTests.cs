@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Security.Cryptography.X509Certificates;
@@ -8,8 +7,7 @@ using System.Xml;
 using Cynoro.Nav.Facturae;
 using Xunit;
 
-// WinForms: run under xvfb-run. The test certificate is imported, with its key, into CurrentUser My as the README does
-// (X509Store.Add keeps no key under Mono); it stays there, as other test runs may be using it.
+// WinForms: run under xvfb-run. The test certificate is first imported, with its key, into CurrentUser My (SignerInMyStore).
 public class FirmarFacturaeTests : IDisposable
 {
     readonly X509Certificate2 cert = new X509Certificate2("signer.pfx", "test");
@@ -17,11 +15,7 @@ public class FirmarFacturaeTests : IDisposable
 
     static FirmarFacturaeTests()
     {
-        using (var certmgr = Process.Start(new ProcessStartInfo("certmgr", "-add -c -p test My signer.pfx") { UseShellExecute = false, RedirectStandardOutput = true }))
-        {
-            certmgr.StandardOutput.ReadToEnd();
-            certmgr.WaitForExit();
-        }
+        SignerInMyStore.Import();
     }
 
     public void Dispose() { Directory.Delete(dir, true); }
