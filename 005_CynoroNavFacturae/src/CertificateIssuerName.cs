@@ -31,9 +31,8 @@ namespace Cynoro.Nav.Facturae
                 // Mapea el nombre del campo a su Object ID.
                 if (!patronesEncontrar.Any(nombreCampo.Contains))
                 {
-                    // MapNameToOID can return null for an unknown name. In that case the field is
-                    // written with an empty name.
-                    nombreCampo = CryptoConfig.MapNameToOID(nombreCampo);
+                    // MapNameToOID returns null for an unknown name, which then keeps its own name.
+                    nombreCampo = CryptoConfig.MapNameToOID(nombreCampo) ?? nombreCampo;
                 }
 
                 if (issuerName.Length != 0)

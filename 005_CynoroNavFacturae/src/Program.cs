@@ -27,7 +27,7 @@ namespace Cynoro.Nav.Facturae
             /// ajustado a los cambios entre la 2.0 y 3.1.
             /// este comprueba la firma del fichero.
             ///
-            if (VerifyXmlFile("C:\\temp\\fraefirm.xml"))
+            if (VerifyXmlFile("C:\\temp\\fraefirm.xml", certificado))
             {
                 Console.WriteLine("Verified");
             }
@@ -40,9 +40,9 @@ namespace Cynoro.Nav.Facturae
         }
 
         /// <summary>
-        /// Comprueba la firma incluida en un fichero XML.
+        /// Comprueba la firma incluida en un fichero XML con la clave del certificado indicado.
         /// </summary>
-        public static bool VerifyXmlFile(string fileName)
+        public static bool VerifyXmlFile(string fileName, X509Certificate2 cert)
         {
             // Create a new XML document.
             XmlDocument xmlDocument = new XmlDocument()
@@ -71,11 +71,14 @@ namespace Cynoro.Nav.Facturae
                 (XmlElement)xmlDocument.SelectSingleNode(
                 "//dsig:Signature", manager);
 
+            // A file without a signature is not verified.
+            if (xmlSignature == null) return false;
+
             // Load the signature node.
             signedXml.LoadXml((XmlElement)xmlSignature);
 
-            // Check the signature and return the result.
-            return signedXml.CheckSignature();
+            // Check the signature with the certificate's key, not with a key the file carries, and return the result.
+            return signedXml.CheckSignature(cert, true);
         }
     }
 }

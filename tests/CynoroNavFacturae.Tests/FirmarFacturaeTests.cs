@@ -11,6 +11,7 @@ using Xunit;
 public class FirmarFacturaeTests : IDisposable
 {
     readonly X509Certificate2 cert = new X509Certificate2("signer.pfx", "test");
+    readonly X509Certificate2 other = new X509Certificate2("other.pfx", "test");
     readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "facturae-" + Guid.NewGuid().ToString("N"))).FullName;
 
     static FirmarFacturaeTests()
@@ -37,10 +38,10 @@ public class FirmarFacturaeTests : IDisposable
         finally { timer.Dispose(); }
     }
 
-    string Signed()
+    string Signed(X509Certificate2 signer = null)
     {
         string signedFile = Path.Combine(dir, "fraefirm.xml");
-        FirmarFacturae.Firmar("frae.xml", cert, signedFile);
+        FirmarFacturae.Firmar("frae.xml", signer ?? cert, signedFile);
         return signedFile;
     }
 
@@ -67,17 +68,18 @@ public class FirmarFacturaeTests : IDisposable
     {
         string signedFile = Path.Combine(dir, "fraefirm.xml");
         ChoosingTheTestCertificate(() => FirmarFacturae.Firmar("frae.xml", signedFile));
-        Assert.True(Program.VerifyXmlFile(signedFile));
+        Assert.True(Program.VerifyXmlFile(signedFile, cert));
         Assert.Contains(Convert.ToBase64String(cert.RawData), File.ReadAllText(signedFile));
     }
 
     [Fact]
-    public void SignedFileVerifies_AndFailsOnceAltered()
+    public void SignedFileVerifies_AndFailsOnceAlteredOrSignedByAnotherKey()
     {
         string signedFile = Signed();
-        Assert.True(Program.VerifyXmlFile(signedFile));
+        Assert.True(Program.VerifyXmlFile(signedFile, cert));
         File.WriteAllText(signedFile, File.ReadAllText(signedFile).Replace("<InvoiceTotal>121.00", "<InvoiceTotal>12.10"));
-        Assert.False(Program.VerifyXmlFile(signedFile));
+        Assert.False(Program.VerifyXmlFile(signedFile, cert));
+        Assert.False(Program.VerifyXmlFile(Signed(other), cert));
     }
 
     [Fact]
@@ -97,6 +99,9 @@ public class FirmarFacturaeTests : IDisposable
         Assert.Equal("Ohixl6upD6av8N7pEvDABhEL6hM=", Value("*/*/xades:SignaturePolicyId/xades:SigPolicyHash/ds:DigestValue"));
         Assert.Equal("emisor", Value("*/xades:SignerRole/xades:ClaimedRoles/xades:ClaimedRole"));
         Assert.Equal("#Reference-Id", doc.SelectSingleNode("//xades:DataObjectFormat/@ObjectReference", ns).Value);
+        doc.Load(Signed(other));
+        Assert.Equal("CN=OTRO FIRMANTE, E=firma@ejemplo.es, C=ES", Value("*/*/*/xades:IssuerSerial/ds:X509IssuerName"));
+        Assert.Equal(143, (int)HexConverter.HexToDec("8F"));
     }
 
     [Fact]
