@@ -94,8 +94,14 @@ namespace Cynoro
             httpWebRequest.CookieContainer = myCookieContainer;
             HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
             XmlDocument xmlDoc = new XmlDocument();
-            xmlDoc.Load(httpWebResponse.GetResponseStream());
-            httpWebResponse.Close();
+            try
+            {
+                xmlDoc.Load(httpWebResponse.GetResponseStream());
+            }
+            finally
+            {
+                httpWebResponse.Close();
+            }
             // A status of "0" means the reference was accepted. Any other value keeps the whole
             // reply as the error XML.
             XmlNodeList statusList = xmlDoc.GetElementsByTagName("status");
@@ -127,6 +133,7 @@ namespace Cynoro
             streamDatos = null;
             hayErrores = false;
             xmlErrores = null;
+            certificadoAutentificacion = null;
             cookieCollectionAutentificacion = null;
         }
 
