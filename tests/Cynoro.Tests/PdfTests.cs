@@ -104,6 +104,7 @@ public class PdfTests : IDisposable
             string name = Assert.Single(fields.GetSignatureNames());
             var pkcs7 = fields.VerifySignature(name);
             Assert.True(pkcs7.Verify());
+            Assert.Equal("SHA256", pkcs7.GetHashAlgorithm());
             Assert.Equal(cert.Thumbprint, new X509Certificate2(pkcs7.SigningCertificate.GetEncoded()).Thumbprint);
             Assert.True(fields.SignatureCoversWholeDocument(name));
         }

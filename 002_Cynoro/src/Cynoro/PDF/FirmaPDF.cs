@@ -41,7 +41,7 @@ namespace Cynoro.PDF
             X509CertificateParser cp = new X509CertificateParser();
             
             Org.BouncyCastle.X509.X509Certificate[] chain = new Org.BouncyCastle.X509.X509Certificate[] { cp.ReadCertificate(cert.RawData)};
-            IExternalSignature pks = new X509Certificate2Signature(cert, "SHA-1");
+            IExternalSignature pks = new X509Certificate2Signature(cert, "SHA-256");
             PdfReader reader = new PdfReader(sourcePdf);
             PdfStamper stamper = PdfStamper.CreateSignature(reader, signedPdf, '\0');
 
