@@ -18,9 +18,11 @@ namespace Cynoro.PDF
         }
         public void Firmar(string SourcePdfFileName, X509Certificate2 cert, string DestPdfFileName)
         {
-            FileStream fos = new FileStream(DestPdfFileName, FileMode.Create);
-
-            Firmar(cert, System.IO.File.OpenRead(SourcePdfFileName), fos);
+            using (FileStream fos = new FileStream(DestPdfFileName, FileMode.Create))
+            using (FileStream source = System.IO.File.OpenRead(SourcePdfFileName))
+            {
+                Firmar(cert, source, fos);
+            }
         }
 
         /// <summary>
