@@ -24,7 +24,9 @@ namespace Cynoro
             // Helvetica with CP1252 and no embedding, so text is limited to that code page.
             iTextSharp.text.pdf.BaseFont bf = iTextSharp.text.pdf.BaseFont.CreateFont(iTextSharp.text.pdf.BaseFont.HELVETICA,iTextSharp.text.pdf.BaseFont.CP1252,iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
             iTextSharp.text.Document doc = new iTextSharp.text.Document(iTextSharp.text.PageSize.A4);
-            iTextSharp.text.pdf.PdfWriter writer = iTextSharp.text.pdf.PdfWriter.GetInstance(doc, new System.IO.FileStream(filenameout, System.IO.FileMode.Create));
+            using (System.IO.FileStream output = new System.IO.FileStream(filenameout, System.IO.FileMode.Create))
+            {
+            iTextSharp.text.pdf.PdfWriter writer = iTextSharp.text.pdf.PdfWriter.GetInstance(doc, output);
 
             // Add meta data
             XmlNodeList Title = pdfXML.GetElementsByTagName("Title");
@@ -126,6 +128,8 @@ namespace Cynoro
                         // The Y value is negated, so a positive Y moves the imported page
                         // downward.
                         cb.AddTemplate(page, posx, - posy);
+                        writer.FreeReader(reader);
+                        reader.Close();
                     }
                 }
             }
@@ -236,6 +240,7 @@ namespace Cynoro
 
         // Close the document
             doc.Close();
+            }
             }
         }
     }
