@@ -26,28 +26,31 @@ namespace Cynoro.PDF
         public static void MergeFiles(ArrayList fileNames, string outFile)
         {
             Document doc = new Document();
-            PdfCopy copy = new PdfCopy(doc, new FileStream(outFile, FileMode.Create));
-            if (copy == null)
+            using (FileStream output = new FileStream(outFile, FileMode.Create))
             {
-                return;
-            }
-            doc.Open();
-
-            foreach (string fileName in fileNames)
-            {
-                PdfReader reader = new PdfReader(fileName);
-                reader.ConsolidateNamedDestinations();
-                for (int i = 1; i <= reader.NumberOfPages; i++)
+                PdfCopy copy = new PdfCopy(doc, output);
+                if (copy == null)
                 {
-                    PdfImportedPage page = copy.GetImportedPage(reader, i);
-                    copy.AddPage(page);
+                    return;
                 }
-                copy.FreeReader(reader);
-                reader.Close();
-            }
+                doc.Open();
 
-            copy.Close();
-            doc.Close();
+                foreach (string fileName in fileNames)
+                {
+                    PdfReader reader = new PdfReader(fileName);
+                    reader.ConsolidateNamedDestinations();
+                    for (int i = 1; i <= reader.NumberOfPages; i++)
+                    {
+                        PdfImportedPage page = copy.GetImportedPage(reader, i);
+                        copy.AddPage(page);
+                    }
+                    copy.FreeReader(reader);
+                    reader.Close();
+                }
+
+                copy.Close();
+                doc.Close();
+            }
         }     
 
     }
