@@ -189,9 +189,10 @@ namespace Cynoro.PDF
 
                 return resultString;
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                return e.ToString();
+                // ExtractText reports it as processingError, not as page text.
+                throw;
             }
         }
 
