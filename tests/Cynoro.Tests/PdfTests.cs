@@ -122,5 +122,11 @@ public class PdfTests : IDisposable
         Assert.Equal(2, att.GetNumberOfFiles());
         Assert.Equal("datos.csv=1;2 nota.txt=hola", att.GetFileContent(0).Name + "=" + Encoding.UTF8.GetString(att.GetFileContent(0).Content)
             + " " + att.GetFileContent(1).Name + "=" + Encoding.UTF8.GetString(att.GetFileContent(1).Content));
+        // Past 64 files the embedded-files name tree keeps them in Kids.
+        stamper = new PdfStamper(new PdfReader(F("a.pdf")), new FileStream(F("many.pdf"), FileMode.Create));
+        for (int i = 0; i < 65; i++) stamper.AddFileAttachment("f", new byte[] { (byte)i }, "f" + i + ".txt", "f" + i + ".txt");
+        stamper.Close();
+        att.GetAttachments(F("many.pdf"));
+        Assert.Equal(65, att.GetNumberOfFiles());
     }
 }

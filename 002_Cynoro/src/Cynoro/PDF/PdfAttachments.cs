@@ -52,6 +52,16 @@ namespace Cynoro.PDF
                 if (embeddedfiles != null)
                 {
                     PdfArray filenames = embeddedfiles.GetAsArray(PdfName.Names);
+                    if (filenames == null)
+                    {
+                        // A tree with Kids keeps its name / file specification pairs in its leaves.
+                        filenames = new PdfArray();
+                        foreach (KeyValuePair<string, PdfObject> leaf in PdfNameTree.ReadTree(embeddedfiles))
+                        {
+                            filenames.Add(new PdfString(leaf.Key));
+                            filenames.Add(leaf.Value);
+                        }
+                    }
                     for (int i = 0; i < filenames.Size; i++)
                     {
                         i = i + 1; //Las posiciones impares contienen la especificación del fichero
@@ -69,6 +79,7 @@ namespace Cynoro.PDF
                     }
                 }
             }
+            reader.Close();
 
 
            
