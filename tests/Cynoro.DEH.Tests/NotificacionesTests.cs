@@ -105,6 +105,7 @@ public class NotificacionesTests : IClassFixture<BuzonServer>
         var cms = new SignedCms();
         cms.Decode(Convert.FromBase64String(pkcs7["TicketFirmado"].InnerText));
         cms.CheckSignature(true);
+        Assert.Equal("2.16.840.1.101.3.4.2.1", cms.SignerInfos[0].DigestAlgorithm.Value);   // SHA-256
         Assert.Equal(pkcs7["TicketAFirmar"].InnerText, Encoding.UTF8.GetString(cms.ContentInfo.Content));
     }
 

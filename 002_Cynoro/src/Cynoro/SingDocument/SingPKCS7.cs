@@ -12,7 +12,7 @@ namespace Cynoro.SingDocument
             SignedCms cms = new SignedCms(contentInfo, false);
             CmsSigner cmsSigner = new CmsSigner(signerCert);
                        
-            cmsSigner.DigestAlgorithm = new Oid("1.3.14.3.2.26");
+            cmsSigner.DigestAlgorithm = new Oid("2.16.840.1.101.3.4.2.1");
             cmsSigner.IncludeOption = X509IncludeOption.WholeChain;
             cms.ComputeSignature(cmsSigner, false);
             return cms.Encode();
