@@ -292,7 +292,7 @@ Cynoro.Notificaciones_TGSS
                     request.Headers.Add("SOAPAction", soapAction);
 
                     //send the POST request to the service
-                    HttpResponseMessage response = client.SendAsync(request).Result;
+                    HttpResponseMessage response = client.SendAsync(request).GetAwaiter().GetResult();
 
                     // The body is returned whatever the HTTP status, so a SOAP fault comes back as
                     // ordinary text.

@@ -63,6 +63,10 @@ public class TgssTests : IClassFixture<TgssServer>
     }
 
     [Fact]
+    public void UnreachableServiceGivesTheErrorText() =>
+        Assert.Equal("Connection refused", TGSSService.SolicitarPoderdantes("http://127.0.0.1:" + ServerProcess.FreePort() + "/tgss", cert));
+
+    [Fact]
     public void XmlDocumentAndXDocumentConvertBothWays()
     {
         var x = XDocument.Parse("<a xmlns='urn:t' n='1'><b>texto</b><!--c--></a>");
