@@ -299,8 +299,8 @@ namespace Cynoro.DEH
                 
                 // Several tickets can be passed at once, for example "12445839|13546215" gives two
                 // IDs, each collected with its own SOAP call. Their results are appended under the
-                // same Result root in input order.
-                string[] ticketsID = ticketID.Split('|');
+                // same Result root in input order. Empty segments, such as a trailing "|", are skipped.
+                string[] ticketsID = ticketID.Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
 
                 //Creamos el documento Xml donde almacenaremos las respuestas de las notificaciones                
                 result = new XmlDocument();
@@ -875,7 +875,7 @@ namespace Cynoro.DEH
                 // For a legal-person receptor the NIF is written, not a name.
                 if (metadatos.EventoRecogida.Receptor != null && metadatos.EventoRecogida.Receptor.Item.GetType() == typeof(PersonaJuridicaTipo))
                 {
-                    XmlElement oncMetaDatosEventoRecogidaReceptorPersonaFisica = xmlDocument.CreateElement("PersonaFisica");
+                    XmlElement oncMetaDatosEventoRecogidaReceptorPersonaFisica = xmlDocument.CreateElement("PersonaJuridica");
                     oncMetaDatosEventoRecogidaReceptorPersonaFisica.InnerText = ((PersonaJuridicaTipo)metadatos.EventoRecogida.Receptor.Item).NIF;
                     oncMetaDatosEventoRecogidaReceptor.AppendChild(oncMetaDatosEventoRecogidaReceptorPersonaFisica);
                 }
