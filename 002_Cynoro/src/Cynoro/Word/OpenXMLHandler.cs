@@ -39,8 +39,14 @@ namespace Cynoro.Word
         {
             //Se desbloquea la protección
             WordprocessingDocument wDoc = WordprocessingDocument.Open(inFileName, true);            
-            Security.UnApplyDocumentProtection(wDoc, password);
-            wDoc.Close();
+            try
+            {
+                Security.UnApplyDocumentProtection(wDoc, password);
+            }
+            finally
+            {
+                wDoc.Close();
+            }
         }
 
        public void UnProtect(Stream docStream, string password)
