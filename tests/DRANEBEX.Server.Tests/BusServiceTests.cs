@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Security.Cryptography.X509Certificates;
 using System.ServiceModel;
 using System.Xml;
@@ -162,5 +163,8 @@ public class BusServiceTests : IClassFixture<BusServer>
         var sent = new WSBusIncoming().PostRequest(Sign(BusRequest(null)), cert, nowhere);
         var update = new WSBusUpdate().PostRequest(Sign(new WSBusUpdate().CancelRequestDocumentBuilder(new object[] { "g", "r" })), cert, nowhere);
         Assert.Equal(((Estados)888, "0888", (Estados)888, "0888"), (sent.Estado, sent.ResultCode, update.Estado, update.ResultCode));
+        // The transport throws its failures to these callers' send catch, rather than giving an empty reply.
+        Assert.Throws<WebException>(() => new ClienteQuaritia().DataService(nowhere.Url + "/DataService", "<x/>", "1", nowhere));
+        Assert.Throws<WebException>(() => new ClienteQuaritia().IncomingService(url + "/bus/IncomingService", "no SOAP", "1", Bus));
     }
 }

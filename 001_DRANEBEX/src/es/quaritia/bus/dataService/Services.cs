@@ -452,17 +452,20 @@ namespace DRANEBEX.Client {
             serverResponse = "";
             try
             {
-                WebResponse miResponse = miRequest.GetResponse();
-                System.IO.Stream dataStream = miResponse.GetResponseStream();
-                StreamReader sReader = new StreamReader(dataStream);
-                serverResponse = sReader.ReadToEnd();
-                sReader.Close();
-                dataStream.Close();
-                miResponse.Close();
+                using (WebResponse miResponse = miRequest.GetResponse())
+                {
+                    System.IO.Stream dataStream = miResponse.GetResponseStream();
+                    StreamReader sReader = new StreamReader(dataStream);
+                    serverResponse = sReader.ReadToEnd();
+                    sReader.Close();
+                    dataStream.Close();
+                    miResponse.Close();
+                }
             }
             catch (Exception ex)
             {
                 Console.WriteLine("Error en el envío " + ex.Message);
+                throw;
             }
             return serverResponse;
         }
@@ -512,17 +515,20 @@ namespace DRANEBEX.Client {
                 reqStream.Write(someBytes, 0, someBytes.Length);
                 reqStream.Close();
 
-                WebResponse miResponse = miRequest.GetResponse();
-                Stream dataStream = miResponse.GetResponseStream();
-                StreamReader sReader = new StreamReader(dataStream);
-                serverResponse = sReader.ReadToEnd();
-                sReader.Close();
-                dataStream.Close();
-                miResponse.Close();
+                using (WebResponse miResponse = miRequest.GetResponse())
+                {
+                    Stream dataStream = miResponse.GetResponseStream();
+                    StreamReader sReader = new StreamReader(dataStream);
+                    serverResponse = sReader.ReadToEnd();
+                    sReader.Close();
+                    dataStream.Close();
+                    miResponse.Close();
+                }
             }
             catch (Exception ex)
             {
                 Console.WriteLine("Se ha producido un error en la conexión a Quaritia.\r\n" + ex.Message + " Error de Conexión");
+                throw;
             }
             return serverResponse;
         }
