@@ -167,4 +167,28 @@ public class BusServiceTests : IClassFixture<BusServer>
         Assert.Throws<WebException>(() => new ClienteQuaritia().DataService(nowhere.Url + "/DataService", "<x/>", "1", nowhere));
         Assert.Throws<WebException>(() => new ClienteQuaritia().IncomingService(url + "/bus/IncomingService", "no SOAP", "1", Bus));
     }
+
+    /// <summary>Records the address asked for and sends nothing.</summary>
+    sealed class Unsent : IWebRequestCreate
+    {
+        public static readonly Unsent Seen = new Unsent();
+        public readonly System.Collections.Generic.List<string> Urls = new System.Collections.Generic.List<string>();
+        public WebRequest Create(Uri uri) { Urls.Add(uri.ToString()); throw new WebException("not sent"); }
+    }
+
+    [Fact]
+    public void UnsetUrlTakesTheDefaultAddress()
+    {
+        WebRequest.RegisterPrefix("https://www.demo.example/", Unsent.Seen);
+        WebRequest.RegisterPrefix("https://bus.demo.example/", Unsent.Seen);
+        var unset = new ConnectSetting();
+        var idcard = new WSIdcardIncoming().PostRequest(Sign(new WSIdcardIncoming().RequestDocumentBuilder(new IdIncoming.request_meta_id_card())), cert, unset);
+        new WSBusIncoming().PostRequest(Sign(BusRequest(null)), cert, unset);
+        new WSIdcardData().PostRequest(Sign(new WSIdcardData().DataStateRequestDocumentBuilder(new object[] { "t" })), cert, unset);
+        new WSBusData().PostRequest(Sign(new WSBusData().DataStateRequestDocumentBuilder(new object[] { "g" })), cert, unset);
+        new WSBusUpdate().PostRequest(Sign(new WSBusUpdate().CancelRequestDocumentBuilder(new object[] { "g", "r" })), cert, unset);
+        Assert.Equal(new[] { "https://www.demo.example/sdk/idcard/public/IncomingService", "https://www.demo.example/sdk/idcard/public/IncomingService",
+            "https://www.demo.example/sdk/idcard/public/DataService", "https://bus.demo.example/bus/public/DataService", "https://bus.demo.example/bus/public/UpdateService" }, Unsent.Seen.Urls);
+        Assert.Equal("0888", idcard.ResultCode);
+    }
 }

@@ -116,10 +116,9 @@ namespace DRANEBEX.Client
         /// <returns>Datos de respuesta</returns>
         private string SendXMLDocument(XmlDocument xmlToSend, string CertificateSerialNumber, Entities.ConnectSetting ConnectS)
         {
-            // The default endpoint applies only when Url is exactly empty; a null Url does not
-            // select it.
+            // The default endpoint applies when Url is null or empty.
             string URL = "https://bus.demo.example/bus/public";
-            if (!(ConnectS.Url == string.Empty))
+            if (!string.IsNullOrEmpty(ConnectS.Url))
             {
                 URL = ConnectS.Url;
             }

@@ -100,7 +100,7 @@ namespace DRANEBEX.Client
         private string SendXMLDocument(XmlDocument xmlToSend, String CertificateSerialNumber, ConnectSetting ConnectS)
         {
             string url = "https://www.demo.example/sdk/idcard/public";
-            if (ConnectS.Url != String.Empty)
+            if (!String.IsNullOrEmpty(ConnectS.Url))
             {
                 url = ConnectS.Url;
             }

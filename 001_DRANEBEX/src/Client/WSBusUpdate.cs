@@ -122,11 +122,10 @@ namespace DRANEBEX.Client
         private string SendXMLDocument(XmlDocument xmlToSend, string CertificateSerialNumber, Entities.ConnectSetting ConnectS)
         {
 
-            // The default endpoint is used only when Url is exactly the empty string. A null Url
-            // is not equal to empty, so the default is not applied. A null ConnectS throws, and
+            // The default endpoint is used when Url is null or empty. A null ConnectS throws, and
             // the caller catches it.
             string URL = "https://bus.demo.example/bus/public";
-            if (!(ConnectS.Url == string.Empty))
+            if (!string.IsNullOrEmpty(ConnectS.Url))
             {
                 URL = ConnectS.Url;
             }
