@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography.Xml;
 using System.Xml;
@@ -80,11 +81,14 @@ public class SigningTests
     }
 
     [Fact]
-    public void BuildSignedVerifiesAndAChangedCopyDoesNot()
+    public void BuildSignedVerifiesAChangedCopyDoesNotAndNoKeyThrows()
     {
         XmlDocument signed = new XMLSign().BuildSigned(new WSBusUpdate().CancelRequestDocumentBuilder(new object[] { "g-1", "motivo" }), cert);
 
         Assert.True(TestCert.Verifies(signed.OuterXml, cert));
         Assert.False(TestCert.Verifies(signed.OuterXml.Replace(">g-1<", ">g-2<"), cert));
+        var publicOnly = new X509Certificate2(cert.RawData);
+        Assert.Throws<CryptographicException>(() => new XMLSign().BuildSigned(new WSBusUpdate().CancelRequestDocumentBuilder(new object[] { "g-1", "motivo" }), publicOnly));
+        Assert.Throws<CryptographicException>(() => new SamlDoc().ReceiverNodeLogin("g-1", new SamlSessionConfiguration(), publicOnly));
     }
 }

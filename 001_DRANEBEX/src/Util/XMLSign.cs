@@ -77,6 +77,7 @@ namespace DRANEBEX.Util
             catch (Exception e)
             {
                 Console.WriteLine("Error al firmar petición. " + e.Message);
+                throw;
             }
             return doc;
         }
@@ -90,8 +91,8 @@ namespace DRANEBEX.Util
         public string SignSaml(XmlDocument Doc, X509Certificate2 certificado)
         {
             XmlDocument doc = new XmlDocument();
-            // This only affects the fallback document; on success doc points to the caller's
-            // document, whose own whitespace setting is used.
+            // doc is returned only on success, when it points to the caller's document, whose own
+            // whitespace setting is used; a failure is rethrown.
             doc.PreserveWhitespace = true;
             try
             {
@@ -144,6 +145,7 @@ namespace DRANEBEX.Util
             catch (Exception e)
             {
                 Console.WriteLine("Error al firmar SAML. " + e.Message);
+                throw;
             }
             return doc.OuterXml;
         }
