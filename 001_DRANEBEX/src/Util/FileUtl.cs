@@ -105,6 +105,7 @@ namespace DRANEBEX.Util
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                throw;
             }
             return data;
         }
