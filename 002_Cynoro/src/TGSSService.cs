@@ -222,11 +222,13 @@ Cynoro.Notificaciones_TGSS
             // Retrieve the signature node using its XPath address. 
             XmlElement nodeSignature = (XmlElement)xmlDocument.SelectSingleNode("//dsig:Signature", nsmgr);
 
+            // A document without a signature is not valid.
+            if (nodeSignature == null) return false;
+
             // Load the node.
             SignedXml_.LoadXml(nodeSignature);
 
-            // Only the first Signature element is checked. With none, LoadXml receives null and
-            // throws instead of returning false.
+            // Only the first Signature element is checked.
             return SignedXml_.CheckSignature();
         }
  

@@ -49,6 +49,7 @@ public class TgssTests : IClassFixture<TgssServer>
         Assert.Contains("no ha sido aceptada", TGSSService.VerNotificacionAceptada(uri, cert, 3, "B11111111", 2));
         var acuse = new XmlDocument();
         acuse.LoadXml(Values(Body(TGSSService.SolicitarAcuseNotificacion(uri, cert, 3, "B11111111", 2, true)), "xmlAcuse"));
+        Assert.False(TGSSService.VerifyXmlDoc(acuse));
         TGSSService.SignProsaSignature(acuse, cert);
         Assert.True(TGSSService.VerifyXmlDoc(acuse));
 
