@@ -1,7 +1,6 @@
 namespace FieldControlAddIn
 {
     using System;
-    using System.Threading;
     using System.Windows.Forms;
     using global::Microsoft.Dynamics.Framework.UI.Extensibility;
     using global::Microsoft.Dynamics.Framework.UI.Extensibility.WinForms;
@@ -10,41 +9,9 @@ namespace FieldControlAddIn
     public class FieldControl : StringControlAddInBase
     {
         TextBox _textBox;
-        MethodInvoker _fieldControlAddInReady;
 
         [ApplicationVisible]
-        public event MethodInvoker FieldControlAddInReady
-        {
-            add
-            {
-                var comparand = this._fieldControlAddInReady;
-                MethodInvoker methodInvoker;
-                do
-                {
-                    methodInvoker = comparand;
-                    MethodInvoker methodInvoker2 = (MethodInvoker)Delegate.Combine(methodInvoker, value);
-                    // Publish the combined list only if no other thread changed the field since it
-                    // was read; otherwise retry with the value that won, so concurrent
-                    // subscriptions are never lost.
-                    comparand = Interlocked.CompareExchange(ref this._fieldControlAddInReady, methodInvoker2, methodInvoker);
-                }
-                while (comparand != methodInvoker);
-            }
-            remove
-            {
-                var comparand = this._fieldControlAddInReady;
-                MethodInvoker methodInvoker;
-                do
-                {
-                    methodInvoker = comparand;
-                    MethodInvoker methodInvoker2 = (MethodInvoker)Delegate.Remove(methodInvoker, value);
-                    // Same compare-and-swap retry as in add; removing a handler that is not
-                    // subscribed leaves the list unchanged.
-                    comparand = Interlocked.CompareExchange(ref this._fieldControlAddInReady, methodInvoker2  , methodInvoker);
-                }
-                while (comparand != methodInvoker); 
-            }
-        }
+        public event MethodInvoker FieldControlAddInReady;
 
         /// <summary>
         /// _textBox exists only after CreateControl has run, so page code must not use this
@@ -63,8 +30,8 @@ namespace FieldControlAddIn
             // object is constructed.
             this._textBox.HandleCreated += (sender, args) =>
             {
-                if (this._fieldControlAddInReady != null)
-                    this._fieldControlAddInReady();
+                if (this.FieldControlAddInReady != null)
+                    this.FieldControlAddInReady();
             };
             return this._textBox;
         }
