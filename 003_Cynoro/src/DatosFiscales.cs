@@ -75,7 +75,7 @@ namespace Cynoro
             Inicializar();
             // The reference is sent as a hash and never in plain text. The NIF and the hash go
             // into the form body without URL encoding.
-            string parametros = "nif=" + NIF + "&refRenta=" + ToSHA2_128Hex(Referencia) + "&IDIOMA=I";
+            string parametros = "nif=" + NIF + "&refRenta=" + ToSHA512Hex(Referencia) + "&IDIOMA=I";
             HttpWebRequest httpWebRequest = (HttpWebRequest)HttpWebRequest.Create(UrlAutentificacion);
             httpWebRequest.PreAuthenticate = true;
             httpWebRequest.UseDefaultCredentials = true;
@@ -171,13 +171,12 @@ namespace Cynoro
             streamDatos = httpWebResponse.GetResponseStream();
         }
 
-        private string ToSHA2_128Hex(string txtEntrada)
+        private string ToSHA512Hex(string txtEntrada)
         {
-            var sha1 = new System.Security.Cryptography.SHA512Managed();
+            var sha512 = new System.Security.Cryptography.SHA512Managed();
             // SHA-512 gives 64 bytes, and BitConverter writes each as two uppercase hex digits
-            // joined by dashes. Removing the dashes leaves 128 characters, so the name's "128" is
-            // the length of the text and not the size of the hash.
-            var hashBytes = sha1.ComputeHash(System.Text.Encoding.GetEncoding("iso8859-1").GetBytes(txtEntrada));
+            // joined by dashes. Removing the dashes leaves 128 characters.
+            var hashBytes = sha512.ComputeHash(System.Text.Encoding.GetEncoding("iso8859-1").GetBytes(txtEntrada));
             return BitConverter.ToString(hashBytes).Replace("-", "");
         }
     }
