@@ -244,7 +244,7 @@ namespace Cynoro.Nav.Facturae
         /// Selecciona un certificado para la firma o el cifrado con privada 
         public static X509Certificate2 SelectCertificate(StoreName storeName, StoreLocation storeLocation)
         {
-            X509Certificate2 clavePrivada = null;
+            X509Certificate2 certificado = null;
             try
             {
                 //Se utiliza el almacén estándar de certificados de Windows
@@ -253,7 +253,7 @@ namespace Cynoro.Nav.Facturae
                 store.Open(OpenFlags.OpenExistingOnly);
 
                 //Se buscan los certificados válidos en el momento actual
-                X509Certificate2Collection fcollection = (X509Certificate2Collection)store.Certificates.Find(X509FindType.FindByTimeValid, DateTime.Now, false);
+                X509Certificate2Collection fcollection = store.Certificates.Find(X509FindType.FindByTimeValid, DateTime.Now, false);
 
                 //Se muestra el diálogo para que el usuario seleccione uno de ellos
                 X509Certificate2Collection scollection = X509Certificate2UI.SelectFromCollection(
@@ -263,8 +263,8 @@ namespace Cynoro.Nav.Facturae
                     X509SelectionFlag.SingleSelection);
                 if (scollection != null && scollection.Count == 1)
                 {
-                    clavePrivada = scollection[0];
-                    if (!clavePrivada.HasPrivateKey)
+                    certificado = scollection[0];
+                    if (!certificado.HasPrivateKey)
                     {
                         throw new Exception("Este certificado no tiene una clave privada asociada.");
                     }
@@ -276,7 +276,7 @@ namespace Cynoro.Nav.Facturae
             {
                 throw new Exception("No se puede obtener la clave privada.");
             }
-            return clavePrivada;
+            return certificado;
         }
 
 
@@ -303,7 +303,7 @@ namespace Cynoro.Nav.Facturae
         /// </summary>
         public static X509Certificate2 FindCertificate(StoreName storeName, StoreLocation storeLocation, X509FindType findType, object findValue)
         {
-            X509Certificate2 clavePrivada = null;
+            X509Certificate2 certificado = null;
             try
             {
                 //Se utiliza el almacén estándar de certificados de Windows
@@ -311,14 +311,14 @@ namespace Cynoro.Nav.Facturae
                 store.Open(OpenFlags.OpenExistingOnly);
 
                 //Se buscan los certificados válidos en el momento actual
-                X509Certificate2Collection fcollection = (X509Certificate2Collection)store.Certificates.Find(X509FindType.FindByTimeValid, DateTime.Now, false);
+                X509Certificate2Collection fcollection = store.Certificates.Find(X509FindType.FindByTimeValid, DateTime.Now, false);
                 // The last argument is false, so the second search does not check chain validity
                 // either.
-                X509Certificate2Collection scollection = (X509Certificate2Collection)fcollection.Find(findType, findValue, false);
+                X509Certificate2Collection scollection = fcollection.Find(findType, findValue, false);
                 if (scollection != null && scollection.Count == 1)
                 {
-                    clavePrivada = scollection[0];
-                    if (!clavePrivada.HasPrivateKey)
+                    certificado = scollection[0];
+                    if (!certificado.HasPrivateKey)
                     {
                         throw new Exception("Este certificado no tiene una clave privada asociada.");
                     }
@@ -329,7 +329,7 @@ namespace Cynoro.Nav.Facturae
             {
                 throw new Exception("No se puede obtener la clave privada.");
             }
-            return clavePrivada;
+            return certificado;
 
         }
 
