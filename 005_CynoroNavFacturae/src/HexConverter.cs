@@ -13,9 +13,8 @@ namespace Cynoro.Nav.Facturae
             BigInteger result = 0;
             for (int i = 0; i < hexNumber.Length; i++)
             {
-                BigInteger dec = 0;
                 // The leading 0 keeps a digit from 8 to F positive.
-                dec = BigInteger.Parse("0" + hexNumber[i], NumberStyles.HexNumber);
+                BigInteger dec = BigInteger.Parse("0" + hexNumber[i], NumberStyles.HexNumber);
                 // A character that is not a hex digit makes BigInteger.Parse throw.
                 result += dec * BigInteger.Pow(16, hexNumber.Length - i - 1);
             }

@@ -75,7 +75,7 @@ namespace Cynoro.Nav.Facturae
             if (xmlSignature == null) return false;
 
             // Load the signature node.
-            signedXml.LoadXml((XmlElement)xmlSignature);
+            signedXml.LoadXml(xmlSignature);
 
             // Check the signature with the certificate's key, not with a key the file carries, and return the result.
             return signedXml.CheckSignature(cert, true);
