@@ -218,7 +218,7 @@ namespace DRANEBEX.Client
 
                 responseXMLDoc.PreserveWhitespace = true;
                 responseXMLDoc.LoadXml(responseXML);
-                XDocument docx = this.ToXmlDocument(responseXMLDoc);
+                XDocument docx = this.ToXDocument(responseXMLDoc);
                 XNamespace ns = "urn:quaritia:schemas:core:data:1.0";
 
                 foreach (XElement main in docx.Descendants(ns + "main"))
@@ -254,7 +254,7 @@ namespace DRANEBEX.Client
         /// </summary>
         /// <param name="xmlIn">Documento XML</param>
         /// <returns>XDocument generado</returns>
-        private XDocument ToXmlDocument(XmlDocument xmlIn)
+        private XDocument ToXDocument(XmlDocument xmlIn)
         {
             using (XmlNodeReader xmlReader = new XmlNodeReader(xmlIn))
             {

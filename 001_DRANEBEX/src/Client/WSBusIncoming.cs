@@ -121,7 +121,7 @@ namespace DRANEBEX.Client
             return soapmessage;
         }
 
-        private System.Xml.Linq.XDocument ToXmlDocument(XmlDocument xmlIn)
+        private System.Xml.Linq.XDocument ToXDocument(XmlDocument xmlIn)
         {
             System.Xml.XmlNodeReader nodeReader = new System.Xml.XmlNodeReader(xmlIn);
             // Skips the nodes before the root, including whitespace kept by PreserveWhitespace, so
@@ -144,7 +144,7 @@ namespace DRANEBEX.Client
                 XmlDocument xmlRes = new XmlDocument();
                 xmlRes.PreserveWhitespace = true;
                 xmlRes.LoadXml(responseXML);
-                var xml = ToXmlDocument(xmlRes);
+                var xml = ToXDocument(xmlRes);
                 // Names are namespace-qualified, so the SOAP envelope and elements from other
                 // namespaces never match.
                 var ns = ((XNamespace)"urn:quaritia:schemas:core:1.0");

@@ -110,7 +110,7 @@ namespace DRANEBEX.Client
                 XmlDocument xmlRes = new XmlDocument();
                 xmlRes.PreserveWhitespace = true;
                 xmlRes.LoadXml(responseXML);
-                var xml = ToXmlDocument(xmlRes);
+                var xml = ToXDocument(xmlRes);
                 // This namespace differs from both incoming services, and elements outside it are
                 // ignored.
                 var ns = ((XNamespace)"urn:quaritia:schemas:core:idcard:data:1.0");
@@ -151,7 +151,7 @@ namespace DRANEBEX.Client
             return dataResp;
         }
 
-        private System.Xml.Linq.XDocument ToXmlDocument(XmlDocument xmlIn)
+        private System.Xml.Linq.XDocument ToXDocument(XmlDocument xmlIn)
         {
             System.Xml.XmlNodeReader nodeReader = new System.Xml.XmlNodeReader(xmlIn);
             nodeReader.MoveToContent();

@@ -118,7 +118,7 @@ namespace DRANEBEX.Client
             return soapmessage;
         }
 
-        private System.Xml.Linq.XDocument ToXmlDocument(XmlDocument xmlIn)
+        private System.Xml.Linq.XDocument ToXDocument(XmlDocument xmlIn)
         {
             System.Xml.XmlNodeReader nodeReader = new System.Xml.XmlNodeReader(xmlIn);
             nodeReader.MoveToContent();
@@ -136,7 +136,7 @@ namespace DRANEBEX.Client
                 XmlDocument xmlRes = new XmlDocument();
                 xmlRes.PreserveWhitespace = true;
                 xmlRes.LoadXml(responseXML);
-                var xml = ToXmlDocument(xmlRes);
+                var xml = ToXDocument(xmlRes);
                 // Only elements in this namespace match; the envelope and other namespaces are
                 // skipped.
                 var ns = ((XNamespace)"urn:quaritia:schemas:core:idcard:1.0");
