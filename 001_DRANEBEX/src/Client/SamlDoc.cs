@@ -111,8 +111,6 @@ namespace DRANEBEX.Client
         /// </summary>
         private string SignSaml(XmlDocument samlXml, X509Certificate2 Certificado)
         {
-            XmlDocument signedSaml = new XmlDocument();
-
             Util.XMLSign objSigner = new Util.XMLSign();
             return objSigner.SignSaml(samlXml, Certificado);
 

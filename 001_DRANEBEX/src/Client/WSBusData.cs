@@ -87,12 +87,6 @@ namespace DRANEBEX.Client
         {
             string responseXML = null;
 
-            XMLQuaritia objUtil = new XMLQuaritia();
-
-            XmlDocument requestXMLDoc = new XmlDocument();
-
-            Util.XMLSign objSigner = new Util.XMLSign();
-
             try
             {
                 responseXML = this.SendXMLDocument(xmlSigned, Certificado.GetSerialNumberString(), ConnectS);
@@ -155,7 +149,6 @@ namespace DRANEBEX.Client
 
             try
             {
-                XNamespace ns2 = (XNamespace)"urn:quaritia:schemas:core:1.0";
                 foreach (XElement main in xdocument.Descendants(ns + "Body"))
                 {
                     // FirstNode may be text or a comment rather than an element. In that case
@@ -180,8 +173,6 @@ namespace DRANEBEX.Client
         /// </summary>
         public object ConvertDataResponse(string respuesta, object peticion)
         {
-            object dataStateRequest = new object();
-
             try
             {
                 XmlTextReader reader = new XmlTextReader(new MemoryStream(System.Text.Encoding.UTF8.GetBytes(GetBodyMessage(respuesta).InnerXml)));
@@ -208,7 +199,6 @@ namespace DRANEBEX.Client
         /// <returns>Bloque de respuesta a la petición</returns>
         private Entities.DataResponse ObtainDataResponse(string responseXML)
         {
-            data_state_response response = new data_state_response();
             Entities.DataResponse dataResponse = new Entities.DataResponse();
             dataResponse.ResponseXml = responseXML;
 

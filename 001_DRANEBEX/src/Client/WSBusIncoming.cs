@@ -84,8 +84,6 @@ namespace DRANEBEX.Client
         {
 
             string result = "";
-            XMLQuaritia xmlQuaritia = new XMLQuaritia();
-            XMLSign sign = new XMLSign();
             try
             {
                 result = SendXMLDocument(xmlSigned, Certificado.GetSerialNumberString(), ConnectS);

@@ -92,12 +92,6 @@ namespace DRANEBEX.Client
         {
             string responseXML = null;
 
-            XMLQuaritia objUtil = new XMLQuaritia();
-
-            XmlDocument requestXMLDoc = new XmlDocument();
-
-            Util.XMLSign objSigner = new Util.XMLSign();
-
             try
             {
                 responseXML = this.SendXMLDocument(xmlSigned, Certificado.GetSerialNumberString(), ConnectS);
@@ -157,7 +151,6 @@ namespace DRANEBEX.Client
         /// <returns>Bloque de respuesta a la petición</returns>
         private Entities.DataResponse ObtainDataResponse(string responseXML)
         {
-            es.quaritia.bus.dataService.data_state_response response = new es.quaritia.bus.dataService.data_state_response();
             Entities.DataResponse dataResponse = new Entities.DataResponse();
             dataResponse.ResponseXml = responseXML;
 

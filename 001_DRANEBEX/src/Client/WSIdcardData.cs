@@ -64,8 +64,6 @@ namespace DRANEBEX.Client
         private string SendRequest(XmlDocument xmlSigned, X509Certificate2 Certificado, ConnectSetting ConnectS)
         {
             string result = null;
-            XMLQuaritia xmlQuaritia = new XMLQuaritia();
-            XMLSign sign = new XMLSign();
             try
             {
                 result = SendXMLDocument(xmlSigned, Certificado.GetSerialNumberString(), ConnectS);
@@ -103,7 +101,6 @@ namespace DRANEBEX.Client
         /// </summary>
         private DataResponse ObtainDataResponse(string responseXML)
         {
-            idcard_data_state_response response = new idcard_data_state_response(){};
             DataResponse dataResp = new DataResponse() { ResponseXml = responseXML };
             try
             {

@@ -85,8 +85,6 @@ namespace DRANEBEX.Client
         {
 
             string result = "";
-            XMLQuaritia xmlQuaritia = new XMLQuaritia();
-            Util.XMLSign sign = new Util.XMLSign();
             try
             {
                 result = SendXMLDocument(xmlSigned, Certificado.GetSerialNumberString(), ConnectS);
