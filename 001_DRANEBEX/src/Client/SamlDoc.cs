@@ -215,8 +215,7 @@ namespace DRANEBEX.Client
 
             // This round trip keeps only the root element. MoveToContent skips any declaration or
             // comments in front of it, so those do not reach the signer.
-            var result = new XDocument();
-            result = ToXDocument(xDocSaml);
+            var result = ToXDocument(xDocSaml);
             return ToXmlDocument(result);
         }
 

@@ -31,14 +31,13 @@ namespace DRANEBEX.Entities
         public override bool Equals(object obj)
         {
             Entity castedObject = obj as Entity;
-            int auxInt = 0;
             if (castedObject == null)
             {
                 return false;
             }
             if (this.ID.Equals(castedObject.ID))
             {
-                return !this.ID.Equals(auxInt);
+                return !this.ID.Equals(0);
             }
             return false;
         }
