@@ -150,34 +150,34 @@ namespace DRANEBEX.Client
                 string temp = "";
                 // If several main elements exist, the last one wins. With none, temp stays "", and
                 // the parse below throws into the catch.
-                foreach (var contacts in xml.Descendants(ns + "main"))
+                foreach (var element in xml.Descendants(ns + "main"))
                 {
-                    temp = contacts.Value.ToString();
+                    temp = element.Value.ToString();
 
                 };
                 respue.main = temp;
                 var valXML = (Estados)Enum.Parse(typeof(Estados), (temp), true);
-                foreach (var contacts in xml.Descendants(ns + "reason"))
+                foreach (var element in xml.Descendants(ns + "reason"))
                 {
-                    respue.reason = contacts.Value.ToString();
+                    respue.reason = element.Value.ToString();
 
                 };
                 // guid is read only for PeticionCorrecta; every other state reads additionalInfo
                 // instead.
                 if (Estados.PeticionCorrecta.Equals(valXML))
                 {
-                    foreach (var contacts in xml.Descendants(ns + "guid"))
+                    foreach (var element in xml.Descendants(ns + "guid"))
                     {
-                        respue.guid = contacts.Value.ToString();
+                        respue.guid = element.Value.ToString();
 
                     };
 
                 }
                 else
                 {
-                    foreach (var contacts in xml.Descendants(ns + "additionalInfo"))
+                    foreach (var element in xml.Descendants(ns + "additionalInfo"))
                     {
-                        respue.additionalInfo = contacts.Value.ToString();
+                        respue.additionalInfo = element.Value.ToString();
 
                     };
 

@@ -113,25 +113,25 @@ namespace DRANEBEX.Client
                 var ns = ((XNamespace)"urn:quaritia:schemas:core:idcard:data:1.0");
 
 
-                foreach (var contacts in xml.Descendants(ns + "main"))
+                foreach (var element in xml.Descendants(ns + "main"))
                 {
                     // ResultCode is set before the parse, but a parse failure jumps to the catch,
                     // which overwrites it with "0888".
-                    dataResp.ResultCode = contacts.Value.ToString();
-                    dataResp.Estado  = (Estados)Enum.Parse(typeof(Estados), (contacts.Value.ToString()), true);
+                    dataResp.ResultCode = element.Value.ToString();
+                    dataResp.Estado  = (Estados)Enum.Parse(typeof(Estados), (element.Value.ToString()), true);
 
                 };
 
-                foreach (var contacts in xml.Descendants(ns + "tokenId"))
+                foreach (var element in xml.Descendants(ns + "tokenId"))
                 {
-                    dataResp.Token_id = contacts.Value.ToString();
+                    dataResp.Token_id = element.Value.ToString();
 
                 };
                 // This loop runs after the tokenId loop, so a token element overrides tokenId in
                 // Token_id. Within each loop the last match wins.
-                foreach (var contacts in xml.Descendants(ns + "token"))
+                foreach (var element in xml.Descendants(ns + "token"))
                 {
-                    dataResp.Token_id = contacts.Value.ToString();
+                    dataResp.Token_id = element.Value.ToString();
 
                 };
 

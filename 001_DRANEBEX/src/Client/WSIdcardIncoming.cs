@@ -142,34 +142,34 @@ namespace DRANEBEX.Client
                 string temp = "";
                 // The last main element wins. With none, the empty string fails to parse and the
                 // catch runs.
-                foreach (var contacts in xml.Descendants(ns + "main"))
+                foreach (var element in xml.Descendants(ns + "main"))
                 {
-                    temp = contacts.Value.ToString();
+                    temp = element.Value.ToString();
 
                 };
                 respue.main = temp;
                 var valXML = (Estados)Enum.Parse(typeof(Estados), (temp), true);
-                foreach (var contacts in xml.Descendants(ns + "reason"))
+                foreach (var element in xml.Descendants(ns + "reason"))
                 {
-                    respue.reason = contacts.Value.ToString();
+                    respue.reason = element.Value.ToString();
 
                 };
                 // token_id is read only for PeticionCorrecta; any other state takes additionalInfo
                 // instead.
                 if (Estados.PeticionCorrecta.Equals(valXML))
                 {
-                    foreach (var contacts in xml.Descendants(ns + "token_id"))
+                    foreach (var element in xml.Descendants(ns + "token_id"))
                     {
-                        respue.token_id = contacts.Value.ToString();
+                        respue.token_id = element.Value.ToString();
 
                     };
 
                 }
                 else
                 {
-                    foreach (var contacts in xml.Descendants(ns + "additionalInfo"))
+                    foreach (var element in xml.Descendants(ns + "additionalInfo"))
                     {
-                        respue.additionalInfo = contacts.Value.ToString();
+                        respue.additionalInfo = element.Value.ToString();
 
                     };
 
