@@ -145,18 +145,18 @@ namespace DRANEBEX.Client
             XDocument xdocument = XDocument.Load(new StringReader(respuesta));
             XNamespace ns = XNamespace.Get("http://schemas.xmlsoap.org/soap/envelope/");
 
-            string _enveloppe = "";
+            string bodyContent = "";
 
             try
             {
-                foreach (XElement main in xdocument.Descendants(ns + "Body"))
+                foreach (XElement body in xdocument.Descendants(ns + "Body"))
                 {
                     // FirstNode may be text or a comment rather than an element. In that case
                     // LoadXml fails and the document stays empty.
-                    _enveloppe = main.FirstNode.ToString();
+                    bodyContent = body.FirstNode.ToString();
                 }
 
-                soapMessage.LoadXml(_enveloppe);
+                soapMessage.LoadXml(bodyContent);
             }
             catch (Exception ex)
             {
