@@ -225,12 +225,12 @@ namespace DRANEBEX.Client
         /// stay XML-safe. If the template lacks the closing tag, IndexOf returns -1 and Insert
         /// throws.
         /// </summary>
-        private string AddAtribute(string atributo, string valor, string xDocSaml)
+        private string AddAtribute(string atributo, string valor, string samlString)
         {
             string finAtribute = "</saml:AttributeStatement>";
-            int posicionAtribute = xDocSaml.IndexOf(finAtribute);
-            xDocSaml = xDocSaml.Insert(posicionAtribute, "<saml:Attribute Name=\"urn:quaritia:schemas:core:1.0:attributes:" + atributo + "\" NameFormat=\"urn:oasis:names:tc:SAML:2.0:attrnameformat:basic\"> <saml:AttributeValue >" + System.Security.SecurityElement.Escape(valor) + "</saml:AttributeValue></saml:Attribute > ");
-            return xDocSaml;
+            int posicionAtribute = samlString.IndexOf(finAtribute);
+            samlString = samlString.Insert(posicionAtribute, "<saml:Attribute Name=\"urn:quaritia:schemas:core:1.0:attributes:" + atributo + "\" NameFormat=\"urn:oasis:names:tc:SAML:2.0:attrnameformat:basic\"> <saml:AttributeValue >" + System.Security.SecurityElement.Escape(valor) + "</saml:AttributeValue></saml:Attribute > ");
+            return samlString;
         }
 
         #region Metodos auxiliares
