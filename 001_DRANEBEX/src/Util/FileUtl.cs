@@ -87,7 +87,6 @@ namespace DRANEBEX.Util
             {
                 // Strips double quotes, so a path copied with quotes around it still opens.
                 sPath = sPath.Replace("\"", "");
-                sPath = sPath.Replace("\"", "");
                 //Create a new file info object
                 FileInfo fileInfo = new System.IO.FileInfo(sPath);
                 // Create a new file stream with file mode Open
