@@ -875,9 +875,9 @@ namespace Cynoro.DEH
                 // For a legal-person receptor the NIF is written, not a name.
                 if (metadatos.EventoRecogida.Receptor != null && metadatos.EventoRecogida.Receptor.Item.GetType() == typeof(PersonaJuridicaTipo))
                 {
-                    XmlElement oncMetaDatosEventoRecogidaReceptorPersonaFisica = xmlDocument.CreateElement("PersonaJuridica");
-                    oncMetaDatosEventoRecogidaReceptorPersonaFisica.InnerText = ((PersonaJuridicaTipo)metadatos.EventoRecogida.Receptor.Item).NIF;
-                    oncMetaDatosEventoRecogidaReceptor.AppendChild(oncMetaDatosEventoRecogidaReceptorPersonaFisica);
+                    XmlElement oncMetaDatosEventoRecogidaReceptorPersonaJuridica = xmlDocument.CreateElement("PersonaJuridica");
+                    oncMetaDatosEventoRecogidaReceptorPersonaJuridica.InnerText = ((PersonaJuridicaTipo)metadatos.EventoRecogida.Receptor.Item).NIF;
+                    oncMetaDatosEventoRecogidaReceptor.AppendChild(oncMetaDatosEventoRecogidaReceptorPersonaJuridica);
                 }
                 // Receptor is always added, and stays empty when no receptor matched either type.
                 oncMetadatosEventoRecogida.AppendChild(oncMetaDatosEventoRecogidaReceptor);
