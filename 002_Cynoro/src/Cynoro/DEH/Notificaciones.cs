@@ -111,7 +111,7 @@ namespace Cynoro.DEH
                 // sent. If SetFechaInicio was never called, the request carries DateTime.MinValue.
                 if(paramFechaInicio != null)
                 {
-                    peticionConsultaBuzon.FechaInicio = (DateTime)paramFechaInicio;
+                    peticionConsultaBuzon.FechaInicio = paramFechaInicio;
                 }
 
                 if (!String.IsNullOrEmpty(comoAutorizado))
