@@ -440,7 +440,6 @@ namespace Cynoro.DEH
             // so TLS 1.2 becomes the only protocol for every later connection in the process.
             System.Net.ServicePointManager.ServerCertificateValidationCallback = ValidateServerCertificate;
             System.Net.ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
-            CredentialCache myCredentialCache = new CredentialCache();
 
             //Asignamos la URL del webServices. Lo ideal es cargarlo de un fichero de configuración.
             this.soapClient.Url = urlWebService;
@@ -803,7 +802,6 @@ namespace Cynoro.DEH
 
                 //Antes de escribir el elemento FechaHoraRegistro se comprueba si tiene valor preguntando si es distinto de DateTime.MinValue.
                 DateTime m_DateMin = DateTime.Parse("01/01/0001 0:00:00");
-                DateTime fecha = metadatos.Detalles.FechaHoraRegistro;
                 if (metadatos.Detalles.FechaHoraRegistro.CompareTo(m_DateMin) != 0)
                 {
                     XmlElement oncMetaDatosDetallesFechaHoraRegistro = xmlDocument.CreateElement("FechaHoraRegistro");
@@ -815,7 +813,6 @@ namespace Cynoro.DEH
 
                 //Antes de escribir el elemento FechaHoraEntregaOE se comprueba si tiene valor preguntando si es distinto de DateTime.MinValue.
 
-                fecha = metadatos.Detalles.FechaHoraEntregaOE;
                 if (metadatos.Detalles.FechaHoraEntregaOE.CompareTo(m_DateMin) != 0)
                 {
                     XmlElement oncMetaDatosDetallesFechaHoraEntregaOE = xmlDocument.CreateElement("FechaHoraEntregaOE");
