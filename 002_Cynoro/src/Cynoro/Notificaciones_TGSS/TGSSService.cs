@@ -134,11 +134,11 @@ Cynoro.Notificaciones_TGSS
         // Sign the #ProsaData element of the XML document and append the signature
         // to its root. parameters are the XML document and X509 Cert object, no return value
         // ---------------------------------------------------------------------------
-        public static void SignProsaSignature(XmlDocument ProsaSignature, X509Certificate2 uidCert)
+        public static void SignProsaSignature(XmlDocument xmlDoc, X509Certificate2 uidCert)
         {
             // Both arguments are checked before the signer is built, so a null fails here and not
             // deep inside the signing code.
-            if (ProsaSignature == null)
+            if (xmlDoc == null)
                 throw new ArgumentException("xmlDoc");
 
             if (uidCert == null)
@@ -146,36 +146,36 @@ Cynoro.Notificaciones_TGSS
 
             // This subclass lets the second reference resolve to the KeyInfo, which is not yet
             // part of the document.
-            SignedXmlXadesBes GovDoc = new SignedXmlXadesBes(ProsaSignature);
+            SignedXmlXadesBes signedXml = new SignedXmlXadesBes(xmlDoc);
 
             // Assign the ids of the signature and its SignedInfo.
-            GovDoc.Signature.Id = "SID-" + Guid.NewGuid().ToString("N").ToUpper();
+            signedXml.Signature.Id = "SID-" + Guid.NewGuid().ToString("N").ToUpper();
             // All ids come from one new GUID per call, so repeated signatures in the same document
             // do not collide.
-            GovDoc.Signature.SignedInfo.Id = GovDoc.Signature.Id + "-SignedInfo";
+            signedXml.Signature.SignedInfo.Id = signedXml.Signature.Id + "-SignedInfo";
 
             // Load the key
             RSA Key = (RSA)uidCert.PrivateKey;
 
             // The cast assumes an RSA private key. A certificate without a private key leaves this
             // null, and ComputeSignature then fails.
-            GovDoc.SigningKey = Key;
+            signedXml.SigningKey = Key;
 
             KeyInfo keyInfo = new KeyInfo();
-            keyInfo.Id = GovDoc.Signature.Id + "-KeyInfo";
+            keyInfo.Id = signedXml.Signature.Id + "-KeyInfo";
 
             // Load the certificate into a KeyInfoX509Data object
             // and add it to the KeyInfo object.
             keyInfo.AddClause(new KeyInfoX509Data(uidCert));
 
-            GovDoc.KeyInfo = keyInfo;
+            signedXml.KeyInfo = keyInfo;
 
             // Create a reference to be able to package everything into the message.
             Reference ref1 = new Reference();
             // The document must contain an element whose Id is ProsaData, or ComputeSignature
             // cannot resolve this reference.
             ref1.Uri = "#ProsaData";
-            ref1.Id = GovDoc.Signature.Id + "-Ref1";
+            ref1.Id = signedXml.Signature.Id + "-Ref1";
             ref1.DigestMethod = "http://www.w3.org/2000/09/xmldsig#sha1";
 
             // create a second reference    
@@ -183,25 +183,25 @@ Cynoro.Notificaciones_TGSS
             // Signing the KeyInfo binds the certificate to the signature. This only resolves
             // through the GetIdElement override.
             ref2.Uri = "#" + keyInfo.Id;
-            ref2.Id = GovDoc.Signature.Id + "-Ref2";
+            ref2.Id = signedXml.Signature.Id + "-Ref2";
 
             XmlDsigC14NTransform transfo = new XmlDsigC14NTransform();
             ref2.AddTransform(transfo);
             ref2.DigestMethod = "http://www.w3.org/2000/09/xmldsig#sha1";
 
             // Add the reference to the SignedXml object.
-            GovDoc.AddReference(ref1);
-            GovDoc.AddReference(ref2);
+            signedXml.AddReference(ref1);
+            signedXml.AddReference(ref2);
 
-            GovDoc.ComputeSignature();
+            signedXml.ComputeSignature();
 
             // Get the XML representation of the signature and save
             // it to an XmlElement object.
-            System.Xml.XmlElement xmlDigitalSignature = GovDoc.GetXml();
+            System.Xml.XmlElement xmlDigitalSignature = signedXml.GetXml();
 
             // The signature is appended as the last child of the root, after the signed data, so
             // it is an enveloping sibling and not inside ProsaData.
-            ProsaSignature.DocumentElement.AppendChild(ProsaSignature.ImportNode(xmlDigitalSignature, true));
+            xmlDoc.DocumentElement.AppendChild(xmlDoc.ImportNode(xmlDigitalSignature, true));
         }
 
         // ------------------------------------------------------------------
@@ -213,7 +213,7 @@ Cynoro.Notificaciones_TGSS
         {
             // Verification uses the key carried in the signature's own KeyInfo, so it shows
             // integrity, not who signed.
-            SignedXml SignedXml_ = new SignedXml(xmlDocument);
+            SignedXml signedXml = new SignedXml(xmlDocument);
 
             // Instantiate and populate an XmlNamespaceManager
             XmlNamespaceManager nsmgr = new XmlNamespaceManager(new NameTable());
@@ -226,10 +226,10 @@ Cynoro.Notificaciones_TGSS
             if (nodeSignature == null) return false;
 
             // Load the node.
-            SignedXml_.LoadXml(nodeSignature);
+            signedXml.LoadXml(nodeSignature);
 
             // Only the first Signature element is checked.
-            return SignedXml_.CheckSignature();
+            return signedXml.CheckSignature();
         }
  
         // ---------------------------------------------------------------------------
