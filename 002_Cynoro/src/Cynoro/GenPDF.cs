@@ -189,13 +189,13 @@ namespace Cynoro
                 cb.MoveTo(h, height - 10);
                 cb.LineTo(h, height - 30);
                 cb.BeginText();
-                cb.ShowTextAligned(0,h.ToString(),h, height -10,90);
+                cb.ShowTextAligned(iTextSharp.text.pdf.PdfContentByte.ALIGN_LEFT,h.ToString(),h, height -10,90);
                 cb.EndText();
 
                 cb.MoveTo(h, 10);
                 cb.LineTo(h, 30);
                 cb.BeginText();
-                cb.ShowTextAligned(0,h.ToString(),h, 5,90);
+                cb.ShowTextAligned(iTextSharp.text.pdf.PdfContentByte.ALIGN_LEFT,h.ToString(),h, 5,90);
                 cb.EndText();
                 
                 h +=5;
@@ -215,13 +215,13 @@ namespace Cynoro
                 cb.BeginText();
                 // Labels show height - v - 2, the distance from the top, matching the top-down Y
                 // used for text.
-                cb.ShowTextAligned(2,v.ToString(),10, height -v -2,0);
+                cb.ShowTextAligned(iTextSharp.text.pdf.PdfContentByte.ALIGN_RIGHT,v.ToString(),10, height -v -2,0);
                 cb.EndText();
                 
                 cb.MoveTo(width - 10, v);
                 cb.LineTo(width - 30, v);
                 cb.BeginText();
-                cb.ShowTextAligned(0,v.ToString(),width - 10, height -v -2,0);
+                cb.ShowTextAligned(iTextSharp.text.pdf.PdfContentByte.ALIGN_LEFT,v.ToString(),width - 10, height -v -2,0);
                 cb.EndText();
                 
                 v -=5;
