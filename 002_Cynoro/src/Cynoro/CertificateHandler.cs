@@ -298,7 +298,7 @@ namespace Cynoro
             catch (Exception exception)
             {
                 // Rethrows only the message, so the original exception type and stack are lost.
-                throw new Exception(exception.Message.ToString());
+                throw new Exception(exception.Message);
             }
         }
     }
